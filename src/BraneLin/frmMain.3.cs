@@ -11,7 +11,6 @@ using System.Web;
 using BraneLin.Properties;
 using System.Management;
 using SearchProviders;
-using WebSearch;
 
 namespace BraneLin
 {
@@ -351,8 +350,6 @@ namespace BraneLin
                 txtSingleVideoURL.Paste();
             }
         }
-
-        private delegate void UpdateProgessCallback(Int64 BytesRead, Int64 TotalBytes);
 
         /// <summary>
         /// Example: 350000 of 1000000 bytes gives (350000*100)/1000000 = 35 percent, and shows 350

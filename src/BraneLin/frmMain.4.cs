@@ -174,13 +174,13 @@ namespace BraneLin
             // dialog returns before the thread starts, so the thread object is simply dropped.
             if (cbConvertionOutputFormat.SelectedIndex == cbConvertionOutputFormat.Items.Count - 1)
             {
-                dlgManualConvertion manualForm = new dlgManualConvertion();                
-                manualForm.txtParameters.Text = customConvetionPrameters;
+                dlgffmpegCommandWizard manualForm = new dlgffmpegCommandWizard();                
+                manualForm.getParameters = customConvetionPrameters;
                 if (manualForm.ShowDialog() == DialogResult.OK)
                 {
                     // The entered parameters are stored in the field so the dialog opens with them
                     // next time.
-                    theCustomParameter = customConvetionPrameters = manualForm.txtParameters.Text ;
+                    theCustomParameter = customConvetionPrameters = manualForm.getParameters ;
                     customConvetionPrameters = theCustomParameter;
                 }
                 else

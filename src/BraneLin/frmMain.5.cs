@@ -708,7 +708,7 @@ namespace BraneLin
             frenchToolStripMenuItem.Checked = false;
             englishToolStripMenuItem.Checked = true;
             spanidhToolStripMenuItem.Checked = false;
-            staticValues.currentLanguage = ENUMLanguageList.en;
+            staticValues.currentLanguage = ENUMLanguageList.English;
             ApplyUISelectedLanguage("en", true);
 
             if (!isProcessing)
@@ -720,7 +720,7 @@ namespace BraneLin
             frenchToolStripMenuItem.Checked = true;
             englishToolStripMenuItem.Checked = false;
             spanidhToolStripMenuItem.Checked = false;
-            staticValues.currentLanguage = ENUMLanguageList.fr;
+            staticValues.currentLanguage = ENUMLanguageList.French;
             ApplyUISelectedLanguage("fr", true);
             if (!isProcessing)
             btnGetSingleVideoInfo.Enabled = true;
@@ -730,7 +730,7 @@ namespace BraneLin
             frenchToolStripMenuItem.Checked = false;
             englishToolStripMenuItem.Checked = false;
             spanidhToolStripMenuItem.Checked = true;
-            staticValues.currentLanguage = ENUMLanguageList.es;
+            staticValues.currentLanguage = ENUMLanguageList.Spanish;
             ApplyUISelectedLanguage("es", true);
             if (!isProcessing)
             btnGetSingleVideoInfo.Enabled = true;

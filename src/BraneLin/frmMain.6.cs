@@ -27,7 +27,6 @@ namespace BraneLin
         /// <summary>
         /// Lets the worker thread show a message box through Invoke on the UI thread.
         /// </summary>
-        private delegate void showMessageDelegate(string message, string title, MessageBoxButtons messageBoxButtons, MessageBoxIcon messageBoxIcon);
         void transfertLicenseToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (System.Windows.Forms.MessageBox.Show(this,
@@ -483,14 +482,11 @@ namespace BraneLin
                 }
             }
         }
-        private delegate ListViewItem listItemDelegate(int itemRow);
         private ListViewItem listItem(int itemRow)
         {
             ListViewItem item = this.listViewFileToDownload.Items[itemRow];
             return item;
         }
-        /*For Multi Thread Object - Define a delegate*/
-        private delegate void ListViewDelegate(System.Windows.Forms.ListView theListView, int itemRow, int columnID, string value);
         private void listView(System.Windows.Forms.ListView theListView, int itemRow, int columnID, string value)
         {
             ListViewItem item = theListView.Items[itemRow];

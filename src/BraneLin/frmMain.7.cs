@@ -233,10 +233,10 @@ namespace BraneLin
             foreach (ListViewItem item in listViewDownloadedList.SelectedItems) 
             {
                 int converterCount  = listBoxFileToConvert.Items.Count; 
-                if (APP_CURRENT_EDITION == (int)Program.APP_EDITIONS.FREE && converterCount >= 1)
+                if (APP_CURRENT_EDITION == APP_FREE_EDITION && converterCount >= 1)
                 {
                     ShowDemoMessage(false, Resources.MaximunFileToCenvertReached);
-                    if (APP_CURRENT_EDITION == (int)Program.APP_EDITIONS.FREE)
+                    if (APP_CURRENT_EDITION == APP_FREE_EDITION)
                     {
                         break;
                     }

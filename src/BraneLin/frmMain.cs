@@ -8,12 +8,8 @@ namespace BraneLin
     using System.Management;
     using System.Threading;
 
-    using BraneLin.Commons;
-    using BraneLin.SearchProviders;
+    using SearchProviders;
 
-    using Factories;
-    using calvara.Security;
-    using QUARITIXActivationLib;
     using System.Net.Sockets;
     using System.Web;
 
@@ -206,19 +202,6 @@ namespace BraneLin
         /// thread that created them, so code on the worker threads below has to pass work through a
         /// delegate to Invoke or BeginInvoke instead of setting a control directly.
         /// </summary>
-        private delegate void updateGroupBob(string msg);
-        private delegate void updateLblStatus(string msg);
-        private delegate void updateProgressBar(int progresValue);
-        /// <summary>
-        /// This takes the target button as a parameter, so one delegate instance can enable or
-        /// disable any Button on the form.
-        /// </summary>
-        private delegate void enableButton(Button btn, bool enable);
-        private delegate void loadPreviewDelegate(VideoSearchResult videoInfoResut);
-        private delegate void makePanelVisibleDelegate(bool make);
-        private delegate void makeToolProgressBarVisibleDelegate(bool make);
-        private delegate void makeDropDownButtonVisibleDelegate(bool make);
-        private delegate void makeStausToolVisibleDelegate(bool make);
         #region Delegators
         /// <summary>
         /// The delegate fields start out null. Each must be assigned before it is passed to Invoke,
