@@ -202,13 +202,13 @@ namespace BraneLin
             this.panel3 = new System.Windows.Forms.Panel();
             this.listBoxFileToConvert = new System.Windows.Forms.ListBox();
             this.toolStripFilesToConvert = new System.Windows.Forms.ToolStrip();
-            this.toolStripLabel3 = new System.Windows.Forms.ToolStripLabel();
-            this.toolStripSeparator13 = new System.Windows.Forms.ToolStripSeparator();
             this.playFileToConverttoolStripButton = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator11 = new System.Windows.Forms.ToolStripSeparator();
             this.btnAddFileTOConvert = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator12 = new System.Windows.Forms.ToolStripSeparator();
             this.btnRemoveSelectedSourceToConvert = new System.Windows.Forms.ToolStripButton();
+            this.toolStripLabel3 = new System.Windows.Forms.ToolStripLabel();
+            this.toolStripSeparator13 = new System.Windows.Forms.ToolStripSeparator();
             this.label3 = new System.Windows.Forms.Label();
             this.panel2 = new System.Windows.Forms.Panel();
             this.label11 = new System.Windows.Forms.Label();
@@ -237,9 +237,9 @@ namespace BraneLin
             this.statusStrip1.SuspendLayout();
             this.tabControl1.SuspendLayout();
             this.tabPageSearchVideoFile.SuspendLayout();
+            this.splitContainer1.SuspendLayout();
             this.splitContainer1.Panel1.SuspendLayout();
             this.splitContainer1.Panel2.SuspendLayout();
-            this.splitContainer1.SuspendLayout();
             this.panel1.SuspendLayout();
             this.grpboxPreview.SuspendLayout();
             this.previewPanel.SuspendLayout();
@@ -499,6 +499,7 @@ namespace BraneLin
             // txtDefaultDownloadFolder
             // 
             resources.ApplyResources(this.txtDefaultDownloadFolder, "txtDefaultDownloadFolder");
+            this.txtDefaultDownloadFolder.TextBox.MinimumSize = new System.Drawing.Size(380, 0);
             this.txtDefaultDownloadFolder.Name = "txtDefaultDownloadFolder";
             // 
             // btnDefaultDownloadFolder
@@ -1347,25 +1348,15 @@ namespace BraneLin
             // 
             resources.ApplyResources(this.toolStripFilesToConvert, "toolStripFilesToConvert");
             this.toolStripFilesToConvert.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripLabel3,
-            this.toolStripSeparator13,
             this.playFileToConverttoolStripButton,
             this.toolStripSeparator11,
             this.btnAddFileTOConvert,
             this.toolStripSeparator12,
-            this.btnRemoveSelectedSourceToConvert});
+            this.btnRemoveSelectedSourceToConvert,
+            this.toolStripLabel3,
+            this.toolStripSeparator13});
             this.toolStripFilesToConvert.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             this.toolStripFilesToConvert.Name = "toolStripFilesToConvert";
-            // 
-            // toolStripLabel3
-            // 
-            resources.ApplyResources(this.toolStripLabel3, "toolStripLabel3");
-            this.toolStripLabel3.Name = "toolStripLabel3";
-            // 
-            // toolStripSeparator13
-            // 
-            resources.ApplyResources(this.toolStripSeparator13, "toolStripSeparator13");
-            this.toolStripSeparator13.Name = "toolStripSeparator13";
             // 
             // playFileToConverttoolStripButton
             // 
@@ -1399,6 +1390,19 @@ namespace BraneLin
             this.btnRemoveSelectedSourceToConvert.Enabled = false;
             this.btnRemoveSelectedSourceToConvert.Name = "btnRemoveSelectedSourceToConvert";
             this.btnRemoveSelectedSourceToConvert.Click += new System.EventHandler(this.btnRemoveSelectedSourceToConvert_Click);
+            // 
+            // toolStripLabel3
+            // 
+            resources.ApplyResources(this.toolStripLabel3, "toolStripLabel3");
+            this.toolStripLabel3.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.toolStripLabel3.ForeColor = System.Drawing.SystemColors.GrayText;
+            this.toolStripLabel3.Name = "toolStripLabel3";
+            // 
+            // toolStripSeparator13
+            // 
+            resources.ApplyResources(this.toolStripSeparator13, "toolStripSeparator13");
+            this.toolStripSeparator13.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.toolStripSeparator13.Name = "toolStripSeparator13";
             // 
             // label3
             // 
@@ -1591,9 +1595,9 @@ namespace BraneLin
             this.grpboxPreview.PerformLayout();
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
-            this.splitContainer1.ResumeLayout(false);
             this.splitContainer1.Panel2.ResumeLayout(false);
             this.splitContainer1.Panel1.ResumeLayout(false);
+            this.splitContainer1.ResumeLayout(false);
             this.tabPageSearchVideoFile.ResumeLayout(false);
             this.tabPageSearchVideoFile.PerformLayout();
             this.tabControl1.ResumeLayout(false);
