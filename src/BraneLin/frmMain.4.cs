@@ -859,6 +859,11 @@ namespace BraneLin
         
         }
 
+        private void cancelConvertionToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            cancelConvertion = true;
+        }
+
         private void btnConvertedFileFolder_Click(object sender, EventArgs e)
         {
             // The picker returns null on cancel, and that case leaves the current folder

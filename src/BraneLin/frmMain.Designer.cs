@@ -104,6 +104,7 @@ namespace BraneLin
             this.lblStatus = new System.Windows.Forms.ToolStripStatusLabel();
             this.progressBarConvertion = new System.Windows.Forms.ToolStripProgressBar();
             this.toolStripDropDownButton1 = new System.Windows.Forms.ToolStripDropDownButton();
+            this.cancelConvertionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.tabPageSearchVideoFile = new System.Windows.Forms.TabPage();
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
@@ -534,7 +535,15 @@ namespace BraneLin
             // 
             resources.ApplyResources(this.toolStripDropDownButton1, "toolStripDropDownButton1");
             this.toolStripDropDownButton1.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripDropDownButton1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.cancelConvertionToolStripMenuItem});
             this.toolStripDropDownButton1.Name = "toolStripDropDownButton1";
+            // 
+            // cancelConvertionToolStripMenuItem
+            // 
+            resources.ApplyResources(this.cancelConvertionToolStripMenuItem, "cancelConvertionToolStripMenuItem");
+            this.cancelConvertionToolStripMenuItem.Name = "cancelConvertionToolStripMenuItem";
+            this.cancelConvertionToolStripMenuItem.Click += new System.EventHandler(this.cancelConvertionToolStripMenuItem_Click);
             // 
             // tabControl1
             // 

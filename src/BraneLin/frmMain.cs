@@ -136,6 +136,7 @@ namespace BraneLin
         private System.Windows.Forms.ToolStripStatusLabel lblStatus;
         private System.Windows.Forms.ToolStripProgressBar progressBarConvertion;
         private System.Windows.Forms.ToolStripDropDownButton toolStripDropDownButton1;
+        private System.Windows.Forms.ToolStripMenuItem cancelConvertionToolStripMenuItem;
         private System.Windows.Forms.Panel panel2;
         private System.Windows.Forms.ToolStrip toolStripConvertedFiles;
         private System.Windows.Forms.ToolStripButton toolStripButton1;        
