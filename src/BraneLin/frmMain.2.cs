@@ -123,11 +123,11 @@ namespace BraneLin
         {
             base.OnShown(e);
 
+            // MP3 is the output format until the saved settings, applied next, choose another.
+            cbConvertionOutputFormat.Text = Properties.Resources.MP3;
             // Settings are applied in OnShown, not in the constructor, so the form's controls
             // already exist and are visible when they are filled.
             LoadSettings();
-
-            cbConvertionOutputFormat.Text = Properties.Resources.MP3;
 
             // These delegates must exist before any worker thread starts, because the threads use
             // them with BeginInvoke to update controls on the UI thread.
