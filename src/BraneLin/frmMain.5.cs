@@ -836,36 +836,36 @@ namespace BraneLin
 
             // toolstrip
 
-            for (i = 0; i < toolStripPreviewList.Controls.Count; i++)
+            for (i = 0; i < toolStripPreviewList.Items.Count; i++)
             {
-                itemName = toolStripPreviewList.Controls[i].Name;
-                resources.ApplyResources(toolStripPreviewList.Controls[i], itemName);
+                itemName = toolStripPreviewList.Items[i].Name;
+                resources.ApplyResources(toolStripPreviewList.Items[i], itemName);
             }
 
-            for (i = 0; i < toolStripConvertedFiles.Controls.Count; i++)
+            for (i = 0; i < toolStripConvertedFiles.Items.Count; i++)
             {
-                itemName = toolStripConvertedFiles.Controls[i].Name;
-                resources.ApplyResources(toolStripConvertedFiles.Controls[i], itemName);
+                itemName = toolStripConvertedFiles.Items[i].Name;
+                resources.ApplyResources(toolStripConvertedFiles.Items[i], itemName);
             }
-            for (i = 0; i < toolStripDownloadedFiles.Controls.Count; i++)
+            for (i = 0; i < toolStripDownloadedFiles.Items.Count; i++)
             {
-                itemName = toolStripDownloadedFiles.Controls[i].Name;
-                resources.ApplyResources(toolStripDownloadedFiles.Controls[i], itemName);
+                itemName = toolStripDownloadedFiles.Items[i].Name;
+                resources.ApplyResources(toolStripDownloadedFiles.Items[i], itemName);
             }
-            for (i = 0; i < toolStripFilesToConvert.Controls.Count; i++)
+            for (i = 0; i < toolStripFilesToConvert.Items.Count; i++)
             {
-                itemName = toolStripFilesToConvert.Controls[i].Name;
-                resources.ApplyResources(toolStripFilesToConvert.Controls[i], itemName);
+                itemName = toolStripFilesToConvert.Items[i].Name;
+                resources.ApplyResources(toolStripFilesToConvert.Items[i], itemName);
             }
-            for (i = 0; i < toolStripPreviewList.Controls.Count; i++)
+            for (i = 0; i < toolStrip1.Items.Count; i++)
             {
-                itemName = toolStripPreviewList.Controls[i].Name;
-                resources.ApplyResources(toolStripPreviewList.Controls[i], itemName);
+                itemName = toolStrip1.Items[i].Name;
+                resources.ApplyResources(toolStrip1.Items[i], itemName);
             }
-            for (i = 0; i < downloadlingListToolStrip.Controls.Count; i++)
+            for (i = 0; i < downloadlingListToolStrip.Items.Count; i++)
             {
-                itemName = downloadlingListToolStrip.Controls[i].Name;
-                resources.ApplyResources(downloadlingListToolStrip.Controls[i], itemName);
+                itemName = downloadlingListToolStrip.Items[i].Name;
+                resources.ApplyResources(downloadlingListToolStrip.Items[i], itemName);
             }
 
 
