@@ -558,7 +558,7 @@ namespace BraneLin
 
         /// <summary>
         /// The settings file lives one folder above UserAppDataPath, so it is shared across the
-        /// version folders. A file that is missing or deserializes to null gives default settings.
+        /// version folders. A file that is missing, broken or deserializes to null gives default settings.
         /// </summary>
         private void LoadSettingsPart1()
         {
@@ -568,15 +568,14 @@ namespace BraneLin
                 if (File.Exists(myPath))
                 {
                     XmlSerializer mySerializer = new XmlSerializer(typeof(AppSettings));
-                    TextReader myreader = new StreamReader(myPath);
-                    XmlTextReader xmlReader = new XmlTextReader(myreader);
-                    // Setting XmlResolver to null stops the reader from resolving external DTDs or
-                    // entities named in the settings file.
-                    xmlReader.XmlResolver = null;
-                    mySetting = (AppSettings)mySerializer.Deserialize(xmlReader);
-                    // When Deserialize throws, the reader is not closed and mySetting keeps its
-                    // earlier value, which may be null.
-                    myreader.Close();
+                    using (TextReader myreader = new StreamReader(myPath))
+                    {
+                        XmlTextReader xmlReader = new XmlTextReader(myreader);
+                        // Setting XmlResolver to null stops the reader from resolving external DTDs or
+                        // entities named in the settings file.
+                        xmlReader.XmlResolver = null;
+                        mySetting = (AppSettings)mySerializer.Deserialize(xmlReader);
+                    }
                 }
                 else
                 {
@@ -588,6 +587,8 @@ namespace BraneLin
             }
             catch (Exception loadException)
             {
+                // A broken file gives the defaults too.
+                mySetting = new AppSettings();
                 MessageBox.Show(loadException.Message);
             }
         }
