@@ -558,7 +558,7 @@ namespace BraneLin
 
         /// <summary>
         /// The settings file lives one folder above UserAppDataPath, so it is shared across the
-        /// version folders. A file that is missing or deserializes to null gives default settings.
+        /// version folders. A file that is missing, broken or deserializes to null gives default settings.
         /// </summary>
         private void LoadSettingsPart1()
         {
@@ -568,15 +568,14 @@ namespace BraneLin
                 if (File.Exists(myPath))
                 {
                     XmlSerializer mySerializer = new XmlSerializer(typeof(AppSettings));
-                    TextReader myreader = new StreamReader(myPath);
-                    XmlTextReader xmlReader = new XmlTextReader(myreader);
-                    // Setting XmlResolver to null stops the reader from resolving external DTDs or
-                    // entities named in the settings file.
-                    xmlReader.XmlResolver = null;
-                    mySetting = (AppSettings)mySerializer.Deserialize(xmlReader);
-                    // When Deserialize throws, the reader is not closed and mySetting keeps its
-                    // earlier value, which may be null.
-                    myreader.Close();
+                    using (TextReader myreader = new StreamReader(myPath))
+                    {
+                        XmlTextReader xmlReader = new XmlTextReader(myreader);
+                        // Setting XmlResolver to null stops the reader from resolving external DTDs or
+                        // entities named in the settings file.
+                        xmlReader.XmlResolver = null;
+                        mySetting = (AppSettings)mySerializer.Deserialize(xmlReader);
+                    }
                 }
                 else
                 {
@@ -588,6 +587,8 @@ namespace BraneLin
             }
             catch (Exception loadException)
             {
+                // A broken file gives the defaults too.
+                mySetting = new AppSettings();
                 MessageBox.Show(loadException.Message);
             }
         }
@@ -836,36 +837,36 @@ namespace BraneLin
 
             // toolstrip
 
-            for (i = 0; i < toolStripPreviewList.Controls.Count; i++)
+            for (i = 0; i < toolStripPreviewList.Items.Count; i++)
             {
-                itemName = toolStripPreviewList.Controls[i].Name;
-                resources.ApplyResources(toolStripPreviewList.Controls[i], itemName);
+                itemName = toolStripPreviewList.Items[i].Name;
+                resources.ApplyResources(toolStripPreviewList.Items[i], itemName);
             }
 
-            for (i = 0; i < toolStripConvertedFiles.Controls.Count; i++)
+            for (i = 0; i < toolStripConvertedFiles.Items.Count; i++)
             {
-                itemName = toolStripConvertedFiles.Controls[i].Name;
-                resources.ApplyResources(toolStripConvertedFiles.Controls[i], itemName);
+                itemName = toolStripConvertedFiles.Items[i].Name;
+                resources.ApplyResources(toolStripConvertedFiles.Items[i], itemName);
             }
-            for (i = 0; i < toolStripDownloadedFiles.Controls.Count; i++)
+            for (i = 0; i < toolStripDownloadedFiles.Items.Count; i++)
             {
-                itemName = toolStripDownloadedFiles.Controls[i].Name;
-                resources.ApplyResources(toolStripDownloadedFiles.Controls[i], itemName);
+                itemName = toolStripDownloadedFiles.Items[i].Name;
+                resources.ApplyResources(toolStripDownloadedFiles.Items[i], itemName);
             }
-            for (i = 0; i < toolStripFilesToConvert.Controls.Count; i++)
+            for (i = 0; i < toolStripFilesToConvert.Items.Count; i++)
             {
-                itemName = toolStripFilesToConvert.Controls[i].Name;
-                resources.ApplyResources(toolStripFilesToConvert.Controls[i], itemName);
+                itemName = toolStripFilesToConvert.Items[i].Name;
+                resources.ApplyResources(toolStripFilesToConvert.Items[i], itemName);
             }
-            for (i = 0; i < toolStripPreviewList.Controls.Count; i++)
+            for (i = 0; i < toolStrip1.Items.Count; i++)
             {
-                itemName = toolStripPreviewList.Controls[i].Name;
-                resources.ApplyResources(toolStripPreviewList.Controls[i], itemName);
+                itemName = toolStrip1.Items[i].Name;
+                resources.ApplyResources(toolStrip1.Items[i], itemName);
             }
-            for (i = 0; i < downloadlingListToolStrip.Controls.Count; i++)
+            for (i = 0; i < downloadlingListToolStrip.Items.Count; i++)
             {
-                itemName = downloadlingListToolStrip.Controls[i].Name;
-                resources.ApplyResources(downloadlingListToolStrip.Controls[i], itemName);
+                itemName = downloadlingListToolStrip.Items[i].Name;
+                resources.ApplyResources(downloadlingListToolStrip.Items[i], itemName);
             }
 
 
