@@ -759,9 +759,9 @@ namespace BraneLin
                 {
                     if (deleteFromPC)
                     {
-                        // Deletes the path taken from SubItems index 4.
-                        if (File.Exists(item.SubItems[4].Text))
-                            File.Delete(item.SubItems[4].Text);
+                        // Deletes the path taken from SubItems index 5.
+                        if (File.Exists(item.SubItems[5].Text))
+                            File.Delete(item.SubItems[5].Text);
                     }
                     item.Remove();
                 }

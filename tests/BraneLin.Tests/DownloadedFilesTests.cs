@@ -1,0 +1,61 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace BraneLin.Tests
+{
+    public class DownloadedFilesTests
+    {
+        static string[] MakeFiles(params string[] names)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "brane-downloaded");
+            Directory.CreateDirectory(dir);
+            return names.Select(n => { string p = Path.Combine(dir, n); File.WriteAllText(p, n); return p; }).ToArray();
+        }
+
+        /// <summary>Drops the files on the control as a drag from the file manager does.</summary>
+        static void Drop(Control target, string[] files)
+        {
+            DataObject data = new DataObject(DataFormats.FileDrop, files);
+            Ui.Call(target, "OnDragDrop", new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+        }
+
+        [Fact]
+        public void J9_DroppedFilesAreListedSentToTheConverterAndRemoved()
+        {
+            string[] files = MakeFiles("first.mp4", "second.mp3");
+            using (Ui ui = new Ui())
+            {
+                frmMain form = MainWindow.Open();
+                Ui.Get<TabControl>(form, "tabControl1").SelectedIndex = 2;
+                ListView list = Ui.Get<ListView>(form, "listViewDownloadedList");
+                Drop(list, files);
+                Assert.Equal(files, list.Items.Cast<ListViewItem>().Select(i => i.SubItems[5].Text));
+                Assert.Equal(".mp3", list.Items[1].SubItems[1].Text);
+
+                // Free edition: the converter takes one file; the second brings the feature dialog.
+                foreach (ListViewItem item in list.Items) item.Selected = true;
+                Ui.Get<ToolStripButton>(form, "SendToConverterToolStripButton").PerformClick();
+                Assert.Equal(new object[] { files[0] }, Ui.Get<ListBox>(form, "listBoxFileToConvert").Items.Cast<object>());
+                Assert.StartsWith("dlgProgramFeatureOptions|", ui.Seen[0]);
+                Assert.Contains(string.Format(Properties.Resources.SendToTransferList, 1), ui.Seen[1]);
+
+                // Remove: Yes deletes the file too, No only the row.
+                list.SelectedItems.Clear();
+                list.Items[0].Selected = true;
+                ui.Answers.Enqueue(DialogResult.Yes);
+                Ui.Get<ToolStripButton>(form, "removeDownloadFiletoolStripButton").PerformClick();
+                Assert.False(File.Exists(files[0]));
+                list.Items[0].Selected = true;
+                ui.Answers.Enqueue(DialogResult.No);
+                Ui.Get<ToolStripButton>(form, "removeDownloadFiletoolStripButton").PerformClick();
+                Assert.Empty(list.Items);
+                Assert.True(File.Exists(files[1]));
+                form.Close();
+            }
+        }
+    }
+}
