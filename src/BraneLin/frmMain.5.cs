@@ -23,13 +23,19 @@ namespace BraneLin
     {
 
         /// <summary>
-        /// Each list sets its own menu items visible or enabled, but nothing sets them back when
-        /// another list is handled. currentItem is the name set by the last MouseDown handler, and
-        /// it covers the case where the right click did not move focus. Because the branches are
-        /// tested in order, a focused list wins over a stale currentItem.
+        /// Each list sets its own menu items visible or enabled; every item is first shown and
+        /// enabled again, so what one list hides or disables does not carry over to another.
+        /// currentItem is the name set by the last MouseDown handler, and it covers the case where
+        /// the right click did not move focus. Because the branches are tested in order, a focused
+        /// list wins over a stale currentItem.
         /// </summary>
         private void contextMenuStrip1_Opening(object sender, CancelEventArgs e)
         {
+            foreach (ToolStripItem menuItem in contextMenuStrip1.Items)
+            {
+                menuItem.Visible = true;
+                menuItem.Enabled = true;
+            }
             if (listBoxFileToConvert.Focused || currentItem == "listBoxFileToConvert")
             {
                 // Selecting the first entry when nothing is selected gives Play and Remove a
@@ -87,8 +93,6 @@ namespace BraneLin
                     playWithDefaultPlayerToolStripMenuItem.Enabled = false;
                 }
                 
-                // Download is always hidden here, even when line 74 has just enabled it.
-                downloadToolStripMenuItem.Visible = false;
                 addToolStripMenuItem.Visible = false;
                 removeSelectedFromTheListToolStripMenuItem.Visible = false;
                 addToolStripMenuItem.Enabled = false;

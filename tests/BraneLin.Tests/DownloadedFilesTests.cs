@@ -57,5 +57,78 @@ namespace BraneLin.Tests
                 form.Close();
             }
         }
+
+        /// <summary>Right-clicks the control: its MouseDown, then the context menu opens over it.</summary>
+        static ContextMenuStrip RightClick(Control target)
+        {
+            target.Focus();
+            Ui.Call(target, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
+            target.ContextMenuStrip.Show(target, new Point(5, 5));
+            Ui.Pump(100);
+            return target.ContextMenuStrip;
+        }
+
+        static ToolStripItem Item(ContextMenuStrip menu, string name)
+        {
+            return menu.Items[name];
+        }
+
+        [Fact]
+        public void J20_ContextMenuActsOnTheListUnderThePointer()
+        {
+            string[] files = MakeFiles("one.avi", "two.avi", "three.avi");
+            using (Ui ui = new Ui())
+            {
+                frmMain form = MainWindow.Open();
+                TabControl tabs = Ui.Get<TabControl>(form, "tabControl1");
+                tabs.SelectedIndex = 1;
+                Ui.Get<TextBox>(form, "txtSingleVideoURL").Text = "http://www.youtube.com/watch?v=abcdefghijk";
+                ContextMenuStrip menu = RightClick(Ui.Get<PictureBox>(form, "pictureBoxSingleVideo"));
+                Assert.True(Item(menu, "downloadToolStripMenuItem").Available && Item(menu, "downloadToolStripMenuItem").Enabled);
+                Assert.False(Item(menu, "removeSelectedFromTheListToolStripMenuItem").Available);
+                menu.Close();
+
+                tabs.SelectedIndex = 2;
+                ListView list = Ui.Get<ListView>(form, "listViewDownloadedList");
+                Drop(list, files);
+                RightClick(list);
+                Assert.False(Item(menu, "addToolStripMenuItem").Available);
+                Item(menu, "selectAllToolStripMenuItem1").PerformClick();
+                Assert.Equal(3, list.SelectedItems.Count);
+                RightClick(list);
+                ui.Answers.Enqueue(DialogResult.No);
+                Item(menu, "removeSelectedFromTheListToolStripMenuItem").PerformClick();
+                Assert.Empty(list.Items);
+                Assert.True(files.All(File.Exists));
+
+                // Items hidden or disabled for the lists above are back for the converted list; with
+                // nothing selected the first entry is taken.
+                tabs.SelectedIndex = 3;
+                ListBox converted = Ui.Get<ListBox>(form, "listBoxConvertedFile");
+                Drop(converted, files);
+                RightClick(converted);
+                Assert.True(Item(menu, "addToolStripMenuItem").Available && Item(menu, "addToolStripMenuItem").Enabled);
+                Item(menu, "removeSelectedFromTheListToolStripMenuItem").PerformClick();
+                Assert.Equal(files.Skip(1), converted.Items.Cast<string>());
+                RightClick(converted);
+                Item(menu, "selectAllToolStripMenuItem1").PerformClick();
+                Assert.Equal(2, converted.SelectedItems.Count);
+                Assert.Single(ui.Seen);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void J20_ExitClosesTheWindowAndSavesTheSettings()
+        {
+            using (new Ui())
+            {
+                frmMain form = MainWindow.Open();
+                Ui.Get<TextBox>(form, "tbKeywords").Text = "kept at exit";
+                Ui.Get<ToolStripMenuItem>(form, "exitToolStripMenuItem").PerformClick();
+                Assert.True(form.IsDisposed);
+                Assert.Contains("kept at exit", File.ReadAllText(MainWindow.SettingsFile));
+            }
+        }
     }
 }
