@@ -58,7 +58,7 @@ namespace BraneLin.Tests
             }
         }
 
-        /// <summary>Right-clicks the control: its MouseDown, then the context menu opens over it.</summary>
+        /// <summary>Right-clicks the control as Mono does: focus, its MouseDown, then the context menu over it.</summary>
         static ContextMenuStrip RightClick(Control target)
         {
             target.Focus();
