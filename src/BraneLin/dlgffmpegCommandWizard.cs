@@ -264,9 +264,9 @@ namespace BraneLin
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            // The designer gives btnOK a DialogResult of Cancel, and the button hands that to the
-            // form before this handler runs. Resetting it to None keeps the dialog open when the
-            // extension check fails; only the last line closes it with OK.
+            // btnOK has no DialogResult of its own (Mono starts closing a modal form as soon as
+            // a button hands it one), so None keeps the dialog open when the extension check
+            // fails; only the last line closes it with OK.
             DialogResult = DialogResult.None;
 
             // Rebuilding here replaces any hand edits in the parameters box, so getParameters

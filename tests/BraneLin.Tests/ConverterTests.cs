@@ -107,7 +107,6 @@ namespace BraneLin.Tests
             // Ui answers every dialog but message boxes with Cancel, so it starts only once the
             // wizard is taken; it then answers the wizard's message box and the finish message.
             Ui ui = null;
-            bool keptOpen = false;
             Timer wizardAnswer = new Timer();
             wizardAnswer.Interval = 50;
             wizardAnswer.Tick += delegate
@@ -115,11 +114,16 @@ namespace BraneLin.Tests
                 dlgffmpegCommandWizard wizard = Application.OpenForms.OfType<dlgffmpegCommandWizard>().FirstOrDefault(f => f.Visible);
                 if (wizard == null) return;
                 wizardAnswer.Stop();
-                wizard.Tag = "answered";
-                ui = new Ui();
-                Ui.Get<ComboBox>(wizard, "cbSizePreset").SelectedIndex = 2;
-                Ui.Get<Button>(wizard, "btnOK").PerformClick();
-                keptOpen = wizard.Visible;
+                if (ui == null)
+                {
+                    // OK without an extension: the message, and the wizard must stay open.
+                    wizard.Tag = "answered";
+                    ui = new Ui();
+                    Ui.Get<ComboBox>(wizard, "cbSizePreset").SelectedIndex = 2;
+                    Ui.Get<Button>(wizard, "btnOK").PerformClick();
+                    wizardAnswer.Start();
+                    return;
+                }
                 Ui.Get<TextBox>(wizard, "txtOutputExtensionValue").Text = ".avi";
                 Ui.Get<Button>(wizard, "btnOK").PerformClick();
             };
@@ -130,7 +134,6 @@ namespace BraneLin.Tests
 
                 Assert.True(Ui.WaitUntil(() => ui != null && ui.SawText(Properties.Resources.ConversionDone)));
                 Assert.True(ui.SawText(Properties.Resources.FileExtensionRequired));
-                Assert.True(keptOpen);
                 string output = Path.Combine(outDir, "my clip.avi");
                 Assert.Equal(output, Ui.Get<ListBox>(form, "listBoxConvertedFile").Items[0]);
                 Assert.Contains("avi", Probe(output));
