@@ -11,8 +11,10 @@ using Xunit;
 
 namespace BraneLin.Tests
 {
-    public class ConverterTests
+    public class ConverterTests : IDisposable
     {
+        readonly string root = Path.Combine(Path.GetTempPath(), "conv test " + Guid.NewGuid().ToString("N"));
+
         static ConverterTests()
         {
             // The program runs "ffmpeg.exe" from PATH, as the README's start command arranges.
@@ -20,19 +22,22 @@ namespace BraneLin.Tests
             Environment.SetEnvironmentVariable("PATH", shim + ":" + Environment.GetEnvironmentVariable("PATH"));
         }
 
-        static string TempDir(string name)
+        public void Dispose()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "conv test " + Guid.NewGuid().ToString("N").Substring(0, 6), name);
-            Directory.CreateDirectory(dir);
-            return dir;
+            if (Directory.Exists(root)) Directory.Delete(root, true);
+        }
+
+        string TempDir(string name)
+        {
+            return Directory.CreateDirectory(Path.Combine(root, name)).FullName;
         }
 
         /// <summary>A 1 s clip with a test picture and a tone, made by ffmpeg.</summary>
-        static string MakeClip(string seconds = "1")
+        string MakeClip()
         {
             string file = Path.Combine(TempDir("in"), "my clip.mp4");
-            Assert.Equal("", Run("ffmpeg", "-v error -f lavfi -i testsrc=size=320x240:rate=25:duration=" + seconds
-                + " -f lavfi -i sine=duration=" + seconds + " -c:v libx264 -c:a aac \"" + file + "\""));
+            Assert.Equal("", Run("ffmpeg", "-v error -f lavfi -i testsrc=size=320x240:rate=25:duration=1"
+                + " -f lavfi -i sine=duration=1 -c:v libx264 -c:a aac \"" + file + "\""));
             return file;
         }
 
