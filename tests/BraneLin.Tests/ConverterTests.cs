@@ -11,8 +11,10 @@ using Xunit;
 
 namespace BraneLin.Tests
 {
-    public class ConverterTests
+    public class ConverterTests : IDisposable
     {
+        readonly string root = Path.Combine(Path.GetTempPath(), "conv test " + Guid.NewGuid().ToString("N"));
+
         static ConverterTests()
         {
             // The program runs "ffmpeg.exe" from PATH, as the README's start command arranges.
@@ -20,19 +22,22 @@ namespace BraneLin.Tests
             Environment.SetEnvironmentVariable("PATH", shim + ":" + Environment.GetEnvironmentVariable("PATH"));
         }
 
-        static string TempDir(string name)
+        public void Dispose()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "conv test " + Guid.NewGuid().ToString("N").Substring(0, 6), name);
-            Directory.CreateDirectory(dir);
-            return dir;
+            if (Directory.Exists(root)) Directory.Delete(root, true);
+        }
+
+        string TempDir(string name)
+        {
+            return Directory.CreateDirectory(Path.Combine(root, name)).FullName;
         }
 
         /// <summary>A 1 s clip with a test picture and a tone, made by ffmpeg.</summary>
-        static string MakeClip(string seconds = "1")
+        string MakeClip()
         {
             string file = Path.Combine(TempDir("in"), "my clip.mp4");
-            Assert.Equal("", Run("ffmpeg", "-v error -f lavfi -i testsrc=size=320x240:rate=25:duration=" + seconds
-                + " -f lavfi -i sine=duration=" + seconds + " -c:v libx264 -c:a aac \"" + file + "\""));
+            Assert.Equal("", Run("ffmpeg", "-v error -f lavfi -i testsrc=size=320x240:rate=25:duration=1"
+                + " -f lavfi -i sine=duration=1 -c:v libx264 -c:a aac \"" + file + "\""));
             return file;
         }
 
@@ -107,7 +112,6 @@ namespace BraneLin.Tests
             // Ui answers every dialog but message boxes with Cancel, so it starts only once the
             // wizard is taken; it then answers the wizard's message box and the finish message.
             Ui ui = null;
-            bool keptOpen = false;
             Timer wizardAnswer = new Timer();
             wizardAnswer.Interval = 50;
             wizardAnswer.Tick += delegate
@@ -115,11 +119,16 @@ namespace BraneLin.Tests
                 dlgffmpegCommandWizard wizard = Application.OpenForms.OfType<dlgffmpegCommandWizard>().FirstOrDefault(f => f.Visible);
                 if (wizard == null) return;
                 wizardAnswer.Stop();
-                wizard.Tag = "answered";
-                ui = new Ui();
-                Ui.Get<ComboBox>(wizard, "cbSizePreset").SelectedIndex = 2;
-                Ui.Get<Button>(wizard, "btnOK").PerformClick();
-                keptOpen = wizard.Visible;
+                if (ui == null)
+                {
+                    // OK without an extension: the message, and the wizard must stay open.
+                    wizard.Tag = "answered";
+                    ui = new Ui();
+                    Ui.Get<ComboBox>(wizard, "cbSizePreset").SelectedIndex = 2;
+                    Ui.Get<Button>(wizard, "btnOK").PerformClick();
+                    wizardAnswer.Start();
+                    return;
+                }
                 Ui.Get<TextBox>(wizard, "txtOutputExtensionValue").Text = ".avi";
                 Ui.Get<Button>(wizard, "btnOK").PerformClick();
             };
@@ -130,7 +139,6 @@ namespace BraneLin.Tests
 
                 Assert.True(Ui.WaitUntil(() => ui != null && ui.SawText(Properties.Resources.ConversionDone)));
                 Assert.True(ui.SawText(Properties.Resources.FileExtensionRequired));
-                Assert.True(keptOpen);
                 string output = Path.Combine(outDir, "my clip.avi");
                 Assert.Equal(output, Ui.Get<ListBox>(form, "listBoxConvertedFile").Items[0]);
                 Assert.Contains("avi", Probe(output));
