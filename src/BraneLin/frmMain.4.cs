@@ -883,8 +883,9 @@ namespace BraneLin
         }
 
         /// <summary>
-        /// Removes one selected item at a time, always index 0 of the live selection, because
-        /// removing an item changes SelectedItems. The two toolbar buttons are then enabled only
+        /// Removes one selected item at a time, always the last of the live selection, because
+        /// removing an item changes SelectedItems, and under Mono removing an earlier item drops
+        /// the selection of the ones after it. The two toolbar buttons are then enabled only
         /// while items remain.
         /// </summary>
         private void removeItemsFromConvertedList() 
@@ -893,7 +894,7 @@ namespace BraneLin
             while (listBoxConvertedFile.SelectedItems.Count > 0) 
             {
 
-                listBoxConvertedFile.Items.Remove(listBoxConvertedFile.SelectedItems[0]);
+                listBoxConvertedFile.Items.Remove(listBoxConvertedFile.SelectedItems[listBoxConvertedFile.SelectedItems.Count - 1]);
 
             }
             toolStripButton2.Enabled = listBoxConvertedFile.Items.Count > 0;
@@ -909,7 +910,7 @@ namespace BraneLin
         {            
             while (listBoxFileToConvert.SelectedItems.Count > 0)
             {
-                listBoxFileToConvert.Items.Remove(listBoxFileToConvert.SelectedItems[0]);
+                listBoxFileToConvert.Items.Remove(listBoxFileToConvert.SelectedItems[listBoxFileToConvert.SelectedItems.Count - 1]);
             }
 
             btnRemoveSelectedSourceToConvert.Enabled = listBoxFileToConvert.Items.Count > 0;

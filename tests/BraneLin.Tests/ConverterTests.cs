@@ -101,6 +101,25 @@ namespace BraneLin.Tests
         }
 
         [Fact]
+        public void RemoveTakesEverySelectedFileOffTheList()
+        {
+            using (Ui ui = new Ui())
+            {
+                frmMain form = MainWindow.Open();
+                ListBox list = Ui.Get<ListBox>(form, "listBoxFileToConvert");
+                list.Items.AddRange(new object[] { "a.mp4", "b.mp4", "c.mp4" });
+                Ui.Call(form, "EnableFileToOCnvertMenuItems");
+                list.SetSelected(0, true);
+                list.SetSelected(2, true);
+
+                Ui.Get<ToolStripButton>(form, "btnRemoveSelectedSourceToConvert").PerformClick();
+
+                Assert.Equal(new object[] { "b.mp4" }, list.Items.Cast<object>().ToArray());
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void J11_ManualParametersRunTheWizardsCommandAndNeedAnExtension()
         {
             string clip = MakeClip();
