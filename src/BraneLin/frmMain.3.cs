@@ -783,6 +783,8 @@ namespace BraneLin
                 tbKeywords.Undo();
             else if (txtConvertedFileFolder.Focused)
                 txtConvertedFileFolder.Undo();
+            else if (txtDefaultDownloadFolder.Focused)
+                txtDefaultDownloadFolder.Undo();
         }
 
         private void redoToolStripMenuItem_Click(object sender, EventArgs e)
@@ -794,6 +796,8 @@ namespace BraneLin
                 tbKeywords.Undo();
             else if (txtConvertedFileFolder.Focused)
                 txtConvertedFileFolder.Undo();
+            else if (txtDefaultDownloadFolder.Focused)
+                txtDefaultDownloadFolder.Undo();
         }
 
         private void cutToolStripMenuItem_Click(object sender, EventArgs e)
@@ -804,6 +808,8 @@ namespace BraneLin
                 tbKeywords.Cut();
             else if (txtConvertedFileFolder.Focused)
                 txtConvertedFileFolder.Cut();
+            else if (txtDefaultDownloadFolder.Focused)
+                txtDefaultDownloadFolder.Cut();
         }
 
         private void copyToolStripMenuItem_Click(object sender, EventArgs e)
@@ -814,6 +820,8 @@ namespace BraneLin
                 tbKeywords.Copy();
             else if (txtConvertedFileFolder.Focused)
                 txtConvertedFileFolder.Copy();
+            else if (txtDefaultDownloadFolder.Focused)
+                txtDefaultDownloadFolder.Copy();
         }
 
         private void pasteToolStripMenuItem_Click(object sender, EventArgs e)
@@ -824,18 +832,28 @@ namespace BraneLin
                 tbKeywords.Paste();
             else if (txtConvertedFileFolder.Focused)
                 txtConvertedFileFolder.Paste();
+            else if (txtDefaultDownloadFolder.Focused)
+                txtDefaultDownloadFolder.Paste();
         }
 
         private void deleteToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (txtSingleVideoURL.Focused)
-                txtSingleVideoURL.Clear();
+                txtSingleVideoURL.SelectedText = "";
             else if (tbKeywords.Focused)
-                tbKeywords.Clear();
+                tbKeywords.SelectedText = "";
             else if (txtConvertedFileFolder.Focused)
-                txtConvertedFileFolder.Clear();
+                txtConvertedFileFolder.SelectedText = "";
+            else if (txtDefaultDownloadFolder.Focused)
+                txtDefaultDownloadFolder.SelectedText = "";
             else if (listViewFileToDownload.Focused)
                 removeItemFromDownloadList_Click(null, null);
+            else if (listViewDownloadedList.Focused)
+                DeleteSelectedDownloadedFile();
+            else if (listBoxFileToConvert.Focused)
+                removeItemsFromListToConvert();
+            else if (listBoxConvertedFile.Focused)
+                removeItemsFromConvertedList();
 
         }
 
@@ -847,6 +865,8 @@ namespace BraneLin
                 tbKeywords.SelectAll();
             else if (txtConvertedFileFolder.Focused)
                 txtConvertedFileFolder.SelectAll();
+            else if (txtDefaultDownloadFolder.Focused)
+                txtDefaultDownloadFolder.SelectAll();
             else if (listBoxFileToConvert.Focused)
                 for (int i = 0; i < listBoxFileToConvert.Items.Count; i++)
             {

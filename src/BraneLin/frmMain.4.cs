@@ -31,11 +31,12 @@ namespace BraneLin
             {
                 EditMenutItemEnableControl(tbKeywords);
             }
+            else if (txtConvertedFileFolder.Focused)
+            {
+                EditMenutItemEnableControl(txtConvertedFileFolder);
+            }
             else if (txtDefaultDownloadFolder.Focused)
             {
-                // This selects all the text in tbKeywords even though the folder box has focus, so
-                // the keyword box's selection changes each time the menu opens here.
-                tbKeywords.SelectAll();
                 // Undo and Redo both follow CanUndo, since a TextBox keeps only one level of undo
                 // and the same action toggles it back.
                 bool _dispState = txtDefaultDownloadFolder.CanUndo;
@@ -45,7 +46,7 @@ namespace BraneLin
                 cutToolStripMenuItem.Enabled = txtDefaultDownloadFolder.SelectedText.Trim().Length > 0;
                 // Clipboard access needs an STA thread. This handler runs on the UI thread, so the
                 // call is valid here.
-                pasteToolStripMenuItem.Enabled = Clipboard.GetDataObject().GetDataPresent(DataFormats.Text);
+                pasteToolStripMenuItem.Enabled = Clipboard.ContainsText();
                 deleteToolStripMenuItem.Enabled = txtDefaultDownloadFolder.SelectedText.Trim().Length > 0;
                 selectAllToolStripMenuItem.Enabled = txtDefaultDownloadFolder.Text.Trim().Length > 0;
             }
@@ -105,15 +106,12 @@ namespace BraneLin
         {
             if (textBox.Focused)
             {
-                // As in the folder branch, this selects the keyword box's text whatever box was
-                // passed in.
-                tbKeywords.SelectAll();
                 bool _dispState = textBox.CanUndo;
                 undoToolStripMenuItem.Enabled = _dispState;
                 redoToolStripMenuItem.Enabled = _dispState;
                 copyToolStripMenuItem.Enabled = textBox.SelectedText.Trim().Length > 0;
                 cutToolStripMenuItem.Enabled = textBox.SelectedText.Trim().Length > 0;
-                pasteToolStripMenuItem.Enabled = Clipboard.GetDataObject().GetDataPresent(DataFormats.Text);
+                pasteToolStripMenuItem.Enabled = Clipboard.ContainsText();
                 deleteToolStripMenuItem.Enabled = textBox.SelectedText.Trim().Length > 0;
                 selectAllToolStripMenuItem.Enabled = textBox.Text.Trim().Length > 0;
             }
