@@ -823,6 +823,9 @@ namespace BraneLin
                 while (bytesRead > 0);
 
                 outFile.Close();
+                // Closing the response hands its connection back; all requests share the proxy's
+                // two connections, so unclosed responses stall the third download.
+                webResponse.Close();
 
                 nStart = 0;
 
