@@ -404,6 +404,9 @@ namespace SearchProviders
              re = rq.GetResponse() as HttpWebResponse;       
 
             xmlDoc.Load(new StringReader(new StreamReader(re.GetResponseStream()).ReadToEnd()));
+            // Closing hands the connection back; Mono keeps it until then, and the third search
+            // would wait for it.
+            re.Close();
             XmlNamespaceManager nsManager = new XmlNamespaceManager(xmlDoc.NameTable);
             nsManager.AddNamespace("ns", "http://www.w3.org/2005/Atom");
             XmlNamespaceManager nsManager2 = new XmlNamespaceManager(xmlDoc.NameTable);
