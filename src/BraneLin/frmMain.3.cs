@@ -73,6 +73,7 @@ namespace BraneLin
                 enableDownloadLinkForSibleDownload(false);
 
                 cancelSingleFileDownloadJob = false;
+                goPause = false;
                 saveSingleFileTo = saveFilePath;
                 singleFileURL = fileURL;
 
@@ -130,6 +131,9 @@ namespace BraneLin
             }
             if(thrDownload != null)
                 thrDownload.Abort();
+            // A paused download's thread has already ended, so its partial file is deleted here.
+            if (goPause && File.Exists(saveSingleFileTo))
+                File.Delete(saveSingleFileTo);
 
             progressBarSingleDownload.Value = 0;
             labelSinleFileDownloadPercent.Text = Properties.Resources.DownloadStopped;
@@ -494,7 +498,9 @@ namespace BraneLin
                 }
                 catch (Exception)
                 {
-                    badURL = true;
+                    // Pause and cancel close the streams and abort this thread, which also lands
+                    // here; only other errors count as a failed download.
+                    badURL = !goPause && !cancelSingleFileDownloadJob;
                 }
             }
             finally
