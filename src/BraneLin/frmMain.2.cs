@@ -677,6 +677,8 @@ namespace BraneLin
                                
                 this.Invoke(callDelegrate, new object[] { Properties.Resources.CheckURL + ex.Message, 
                                                           Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation });
+                // The lookup disabled these controls; they come back so another address can be tried.
+                this.Invoke(new MethodInvoker(delegate { btnGetSingleVideoInfo.Enabled = txtSingleVideoURL.Enabled = btnPasteSinbleURL.Enabled = true; }));
             }
         }       
 
