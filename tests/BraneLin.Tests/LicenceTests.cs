@@ -9,6 +9,18 @@ namespace BraneLin.Tests
     public class LicenceTests
     {
         [Fact]
+        public void J16_AboutOpensTheAboutDialog()
+        {
+            using (Ui ui = new Ui())
+            {
+                frmMain form = MainWindow.Open();
+                Ui.Get<ToolStripMenuItem>(form, "aboutUsToolStripMenuItem").PerformClick();
+                Assert.Contains(ui.Seen, s => s.StartsWith("frmAboutUS|"));
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void J17_UpdateQuestionOnlyWhenTheOfferedVersionIsNewer()
         {
             // The program reads its shipped version file beside Application.StartupPath, which
