@@ -348,7 +348,7 @@ namespace BraneLin
         //paste singel URL from clipboard to the single url textBox txtSingleVideoURL
         private void btnPasteSinbleURL_Click(object sender, EventArgs e)
         {
-            if (Clipboard.GetDataObject().GetDataPresent(DataFormats.Text))
+            if (Clipboard.ContainsText())
             {
                 txtSingleVideoURL.Text = "";
                 txtSingleVideoURL.Paste();
