@@ -149,6 +149,9 @@ namespace BraneLin
         public void LoadPicture()
         {
             pictureBox.Load(uri);
+            // Mono's GDI+ leaves a 24-bit image blank when it is drawn at its own size, as the
+            // 120x90 thumbnail is in this box; a 32-bit copy is drawn.
+            pictureBox.Image = new Bitmap(pictureBox.Image);
             toolTip.SetToolTip(pictureBox, caption);
             textBoxCaption.Text = caption;
         }
