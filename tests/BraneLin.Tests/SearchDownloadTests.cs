@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -56,6 +57,16 @@ namespace BraneLin.Tests
             return list.Items[i].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray();
         }
 
+        static int ScreenPixel(Point at)
+        {
+            using (Bitmap pixel = new Bitmap(1, 1))
+            {
+                using (Graphics g = Graphics.FromImage(pixel))
+                    g.CopyFromScreen(at, Point.Empty, pixel.Size);
+                return pixel.GetPixel(0, 0).ToArgb();
+            }
+        }
+
         static ComboBox GetInfo(frmMain form, string url)
         {
             Ui.Get<TabControl>(form, "tabControl1").SelectedTab = Ui.Get<TabPage>(form, "tabPageSingleFile");
@@ -82,7 +93,9 @@ namespace BraneLin.Tests
                 Panel panel = Search(form, "GUITAR video");
                 PreviewControl[] tiles = panel.Controls.Cast<PreviewControl>().ToArray();
                 Assert.Equal(new[] { "aG7kP2xQm1A", "cW9eR3tYu3C", "Bc0dE9fG8hI" }, tiles.Select(t => t.videoID));
-                Assert.All(tiles, t => Assert.NotNull(Ui.Get<PictureBox>(t, "pictureBox").Image));
+                PictureBox thumb = Ui.Get<PictureBox>(tiles[2], "pictureBox");
+                int colour = ((Bitmap)thumb.Image).GetPixel(60, 45).ToArgb();
+                Assert.True(Ui.WaitUntil(() => ScreenPixel(thumb.PointToScreen(new Point(60, 45))) == colour, 3000));
                 Assert.Equal("Guitar Tuning Video in Two Minutes", Ui.Get<TextBox>(tiles[1], "textBoxCaption").Text);
                 Assert.True(Ui.Get<ToolStripButton>(form, "btnDownloadAll").Enabled);
                 form.Close();
