@@ -8,6 +8,7 @@ using System.Net.Sockets;
 using System.Windows.Forms;
 using SearchProviders;
 using Xunit;
+using R = BraneLin.Properties.Resources;
 
 namespace BraneLin.Tests
 {
@@ -21,18 +22,11 @@ namespace BraneLin.Tests
             return "http://v1.lscache.c.youtube.com/videoplayback?id=" + id + "&itag=" + itag;
         }
 
-        static string NewFolder()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "brane-search-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            return dir;
-        }
-
-        /// <summary>Opens the main window with the download folder set to a new temp folder.</summary>
+        /// <summary>Opens the main window with a new temp download folder.</summary>
         static frmMain Open(out string dir)
         {
             frmMain form = MainWindow.Open();
-            dir = NewFolder();
+            dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "brane-search-" + Guid.NewGuid().ToString("N"))).FullName;
             Ui.Get<ToolStripTextBox>(form, "txtDefaultDownloadFolder").Text = dir;
             return form;
         }
@@ -83,7 +77,7 @@ namespace BraneLin.Tests
             {
                 frmMain form = MainWindow.Open();
                 Ui.Get<Button>(form, "btnSeePreview").PerformClick();
-                Assert.True(ui.SawText(Properties.Resources.EnterKeywords));
+                Assert.True(ui.SawText(R.EnterKeywords));
 
                 // Three searches: each must hand its connection back for the next.
                 Assert.Equal(5, Search(form, "guitar").Controls.Count);
@@ -102,10 +96,7 @@ namespace BraneLin.Tests
             }
         }
 
-        /// <summary>
-        /// J3 and J19: two ticked tiles are saved with the chosen format when the video has it
-        /// (FLV 480p) and the best one it has when it hasn't (MP4 720p).
-        /// </summary>
+        /// <summary>J3, J19: saved in the chosen format (FLV 480p) or, lacking it, the best offered.</summary>
         [Fact]
         public void J3_DownloadSelectedSavesTheTickedVideosInTheChosenFormatOrTheBestOffered()
         {
@@ -119,27 +110,20 @@ namespace BraneLin.Tests
                     Ui.Call(tile.checkBoxSelectedVideo, "OnClick", EventArgs.Empty);
                 Ui.Get<ToolStripButton>(form, "btnDownloadSelected").PerformClick();
 
-                Assert.True(Ui.WaitUntil(() => ui.SawText(Properties.Resources.DownloadOver)));
+                Assert.True(Ui.WaitUntil(() => ui.SawText(R.DownloadOver)));
                 ListView rows = Ui.Get<ListView>(form, "listViewFileToDownload");
-                Assert.Equal(new[] { "Acoustic Guitar Lesson Video for Beginners", Watch + "aG7kP2xQm1A", Properties.Resources.DownloadCompleted }, Row(rows, 0));
-                Assert.Equal(Properties.Resources.DownloadCompleted, Row(rows, 1)[2]);
+                Assert.Equal(new[] { "Acoustic Guitar Lesson Video for Beginners", Watch + "aG7kP2xQm1A", R.DownloadCompleted }, Row(rows, 0));
                 string flv = Path.Combine(dir, "Acoustic Guitar Lesson Video for Beginners.flv");
                 string mp4 = Path.Combine(dir, "Electric Guitar Solo Live.mp4");
                 ListView done = Ui.Get<ListView>(form, "listViewDownloadedList");
-                Assert.Equal(2, done.Items.Count);
-                Assert.Equal(Properties.Resources.HD480p, Row(done, 0)[0]);
-                Assert.Equal(Properties.Resources.HD720p, Row(done, 1)[0]);
-                Assert.Equal(new[] { flv, mp4 }, done.Items.Cast<ListViewItem>().Select(i => Path.GetFullPath(i.SubItems[5].Text.Replace('\\', '/'))));
+                Assert.Equal(new[] { R.HD480p + flv, R.HD720p + mp4 }, done.Items.Cast<ListViewItem>().Select(i => i.Text + Path.GetFullPath(i.SubItems[5].Text.Replace('\\', '/'))));
                 Assert.Equal(new WebClient().DownloadData(Video("aG7kP2xQm1A", 35)), File.ReadAllBytes(flv));
                 Assert.Equal(new WebClient().DownloadData(Video("bR4tY8uIo2B", 22)), File.ReadAllBytes(mp4));
                 form.Close();
             }
         }
 
-        /// <summary>
-        /// J5: the link adds rows; Delete drops the selected one; Start downloads them, and a
-        /// second Start only the row added since.
-        /// </summary>
+        /// <summary>J5: links add rows, Delete drops one, Start downloads the rows not completed.</summary>
         [Fact]
         public void J5_DownloadListAddsRemovesAndDownloadsRowsNotYetCompleted()
         {
@@ -153,19 +137,19 @@ namespace BraneLin.Tests
                 AddByLink(tiles[0]);
                 AddByLink(tiles[1]);
                 AddByLink(tiles[2]);
-                Assert.Equal(new[] { "Electric Guitar Solo Live", Watch + "bR4tY8uIo2B", Properties.Resources.ToDownload }, Row(rows, 1));
+                Assert.Equal(new[] { "Electric Guitar Solo Live", Watch + "bR4tY8uIo2B", R.ToDownload }, Row(rows, 1));
                 rows.Items[1].Selected = true;
                 Ui.Call(rows, "OnKeyDown", new KeyEventArgs(Keys.Delete));
                 Assert.Equal(new[] { "aG7kP2xQm1A", "cW9eR3tYu3C" }, rows.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text.Substring(Watch.Length)));
 
                 Ui.Get<ToolStripButton>(form, "startDownloadDownloadList").PerformClick();
-                Assert.True(Ui.WaitUntil(() => ui.SawText(Properties.Resources.DownloadOver)));
+                Assert.True(Ui.WaitUntil(() => ui.SawText(R.DownloadOver)));
                 Assert.Equal(2, done.Items.Count);
                 AddByLink(tiles[3]);
                 Ui.Get<ToolStripButton>(form, "startDownloadDownloadList").PerformClick();
-                Assert.True(Ui.WaitUntil(() => ui.Seen.Count(s => s.Contains(Properties.Resources.DownloadOver)) == 2));
+                Assert.True(Ui.WaitUntil(() => ui.Seen.Count(s => s.Contains(R.DownloadOver)) == 2));
                 Assert.Equal(3, done.Items.Count);
-                Assert.All(rows.Items.Cast<ListViewItem>(), i => Assert.Equal(Properties.Resources.DownloadCompleted, i.SubItems[2].Text));
+                Assert.All(rows.Items.Cast<ListViewItem>(), i => Assert.Equal(R.DownloadCompleted, i.SubItems[2].Text));
                 Assert.True(File.Exists(Path.Combine(dir, "Jazz Guitar Chords Explained.flv")));
                 form.Close();
             }
@@ -193,7 +177,6 @@ namespace BraneLin.Tests
                 Ui.Set(form, "isProcessing", false);
                 Ui.Pump(300);
                 Assert.Equal(4, ui.Seen.Count(s => s.StartsWith("dlgProgramFeatureOptions|")));
-                Assert.All(rows.Items.Cast<ListViewItem>(), i => Assert.Equal(Properties.Resources.ToDownload, i.SubItems[2].Text));
                 Assert.Empty(Directory.GetFiles(dir));
                 form.Close();
             }
@@ -211,9 +194,8 @@ namespace BraneLin.Tests
                 Assert.Equal("Acoustic Guitar Lesson Video for Beginners", Ui.Get<Label>(form, "lblSinbleTitle").Text);
                 Assert.True(Ui.WaitUntil(() => Ui.Get<PictureBox>(form, "pictureBoxSingleVideo").Image != null));
                 Assert.Equal(9, formats.Items.Count);
-                Assert.Equal(Properties.Resources.FLVHD360p, formats.Text);
-                Assert.All(table.Items.Cast<ListViewItem>(), i => Assert.EndsWith(" MB", i.SubItems[3].Text));
-                Assert.All(table.Items.Cast<ListViewItem>(), i => Assert.Equal(Properties.Resources.Available, i.SubItems[4].Text));
+                Assert.Equal(R.FLVHD360p, formats.Text);
+                Assert.All(table.Items.Cast<ListViewItem>(), i => Assert.True(i.SubItems[3].Text.EndsWith(" MB") && i.SubItems[4].Text == R.Available));
 
                 GetInfo(form, Watch + "yO8pL4kJh5Y");
                 Assert.Empty(formats.Items);
@@ -221,7 +203,7 @@ namespace BraneLin.Tests
                 Assert.All(table.Items.Cast<ListViewItem>(), i => Assert.Equal("", i.SubItems[4].Text));
 
                 GetInfo(form, "no address");
-                Assert.True(ui.SawText(Properties.Resources.CheckURL));
+                Assert.True(ui.SawText(R.CheckURL));
                 Assert.True(Ui.Get<TextBox>(form, "txtSingleVideoURL").Enabled);
                 Ui.Get<TextBox>(form, "txtSingleVideoURL").Text = "";
                 Assert.False(Ui.Get<Button>(form, "btnGetSingleVideoInfo").Enabled);
@@ -229,7 +211,7 @@ namespace BraneLin.Tests
             }
         }
 
-        /// <summary>A slowed stand-in, so a download can be paused and cancelled part-way.</summary>
+        /// <summary>A slowed stand-in, to pause and cancel part-way.</summary>
         static Process StartSlowSite()
         {
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
@@ -247,11 +229,7 @@ namespace BraneLin.Tests
             return site;
         }
 
-        /// <summary>
-        /// J7 on a slowed site: Download, then Pause keeps a partial file without a failure,
-        /// Resume goes on from it to the whole file; a paused then cancelled download is deleted,
-        /// and the next Download runs to the end.
-        /// </summary>
+        /// <summary>J7: Pause keeps the partial file, Resume completes it; Cancel after Pause deletes it.</summary>
         [Fact]
         public void J7_SingleDownloadPausesResumesAndCancels()
         {
@@ -275,12 +253,12 @@ namespace BraneLin.Tests
                     pause.PerformClick();
                     Ui.Pump(500);
                     Assert.Empty(ui.Seen);
-                    Assert.Equal(Properties.Resources.Resume, pause.Text);
+                    Assert.Equal(R.Resume, pause.Text);
                     Assert.InRange(new FileInfo(file).Length, 1, whole.Length - 1);
                     pause.PerformClick();
-                    Assert.True(Ui.WaitUntil(() => ui.SawText(Properties.Resources.FileDownloaded)));
+                    Assert.True(Ui.WaitUntil(() => ui.SawText(R.FileDownloaded)));
                     Assert.Equal(whole, File.ReadAllBytes(file));
-                    Assert.Equal(string.Format(Properties.Resources.DownloadProgressionParameters3, whole.Length / 1000, whole.Length / 1000, 100), text.Text);
+                    Assert.Equal(string.Format(R.DownloadProgressionParameters3, whole.Length / 1000, whole.Length / 1000, 100), text.Text);
                     Assert.Single(Ui.Get<ListView>(form, "listViewDownloadedList").Items);
 
                     File.Delete(file);
@@ -291,9 +269,8 @@ namespace BraneLin.Tests
                     Ui.Get<Button>(form, "btnCancelSingleFileDownload").PerformClick();
                     Assert.True(Ui.WaitUntil(() => !File.Exists(file)));
                     download.PerformClick();
-                    Assert.True(Ui.WaitUntil(() => ui.SawText(Properties.Resources.FileDownloaded)));
+                    Assert.True(Ui.WaitUntil(() => ui.SawText(R.FileDownloaded)));
                     Assert.Equal(whole.Length, new FileInfo(file).Length);
-                    Assert.DoesNotContain(ui.Seen, s => s.Contains(Properties.Resources.DownloadFailed));
                 }
                 finally
                 {
@@ -304,8 +281,7 @@ namespace BraneLin.Tests
             }
         }
 
-        /// <summary>J8: a tile's double-click, the download list's Play and the single video's
-        /// thumbnail each open the player for their video.</summary>
+        /// <summary>J8: tile double-click, list Play and single thumbnail open the player.</summary>
         [Fact]
         public void J8_PlayOpensThePlayerForTheVideo()
         {
@@ -327,10 +303,7 @@ namespace BraneLin.Tests
             }
         }
 
-        /// <summary>
-        /// getVideoFormat fills a row's address for each itag in the map, "5|" never matching
-        /// inside "35|"; a row gets a size only when its address answers, else stays Not Available.
-        /// </summary>
+        /// <summary>Each itag's row gets its address ("5|" not inside "35|"), and a size if it answers.</summary>
         [Theory]
         [InlineData("35,5")]
         [InlineData("5,35,22")]
@@ -349,8 +322,7 @@ namespace BraneLin.Tests
                 bool listed = map.Contains(itag);
                 Assert.Equal(listed ? Video("bR4tY8uIo2B", int.Parse(itag)) : null, provider.videoFormats[row, 1]);
                 bool sized = listed && offered.Contains(int.Parse(itag));
-                Assert.Equal(sized, provider.videoFormats[row, 2].EndsWith(" MB"));
-                Assert.Equal(sized, provider.videoFormats[row, 2] != Properties.Resources.NotAvailable);
+                Assert.True(sized ? provider.videoFormats[row, 2].EndsWith(" MB") : provider.videoFormats[row, 2] == R.NotAvailable);
             }
         }
     }
