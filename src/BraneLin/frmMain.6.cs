@@ -833,6 +833,8 @@ namespace BraneLin
                 string VideoQuality = getFileFormat(ytURI, out SoundQuality);
 
                 //This is a proper way to Invoke and Update a list view...
+                // A stopped download's partial file is not listed as downloaded.
+                if (!e.Cancel)
                 listViewDownloadedList.Invoke(new addDowloadedFileToListFromLutiDownloadDelegate(this.addDowloadedFileToList),
                 VideoQuality, fileName, SoundQuality, OUTPUTFILEPATH
                     );
