@@ -151,6 +151,25 @@ namespace BraneLin.Tests
                 Assert.Equal(3, done.Items.Count);
                 Assert.All(rows.Items.Cast<ListViewItem>(), i => Assert.Equal(R.DownloadCompleted, i.SubItems[2].Text));
                 Assert.True(File.Exists(Path.Combine(dir, "Jazz Guitar Chords Explained.flv")));
+
+                // Stop part-way: the partial file is not listed as downloaded.
+                IWebProxy site = WebRequest.DefaultWebProxy;
+                Process slow = StartSlowSite();
+                try
+                {
+                    AddByLink(tiles[4]);
+                    Ui.Get<ToolStripButton>(form, "startDownloadDownloadList").PerformClick();
+                    Assert.True(Ui.WaitUntil(() => Row(rows, 3)[2] != R.ToDownload));
+                    Ui.Get<ToolStripButton>(form, "cancelToolStripButton").PerformClick();
+                    Assert.True(Ui.WaitUntil(() => ui.SawText(R.DownloadCancelled)));
+                    Ui.Pump(1000);
+                    Assert.Equal(3, done.Items.Count);
+                }
+                finally
+                {
+                    slow.Kill();
+                    WebRequest.DefaultWebProxy = site;
+                }
                 form.Close();
             }
         }
