@@ -46,6 +46,8 @@ namespace BraneLin.Tests
             info.UseShellExecute = false;
             info.RedirectStandardError = true;
             server = Process.Start(info);
+            Process started = server;
+            AppDomain.CurrentDomain.ProcessExit += delegate { if (!started.HasExited) started.Kill(); };
             server.ErrorDataReceived += delegate { };
             server.BeginErrorReadLine();
             updateVersion = offeredVersion;
