@@ -24,9 +24,6 @@ namespace BraneLin
 {
     public partial class frmMain : Form
     {
-        /// <summary>
-        /// Lets the worker thread show a message box through Invoke on the UI thread.
-        /// </summary>
         void transfertLicenseToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (System.Windows.Forms.MessageBox.Show(this,
@@ -835,9 +832,11 @@ namespace BraneLin
                 //This is a proper way to Invoke and Update a list view...
                 // A stopped download's partial file is not listed as downloaded.
                 if (!e.Cancel)
-                listViewDownloadedList.Invoke(new addDowloadedFileToListFromLutiDownloadDelegate(this.addDowloadedFileToList),
-                VideoQuality, fileName, SoundQuality, OUTPUTFILEPATH
-                    );
+                {
+                    listViewDownloadedList.Invoke(new addDowloadedFileToListFromLutiDownloadDelegate(this.addDowloadedFileToList),
+                    VideoQuality, fileName, SoundQuality, OUTPUTFILEPATH
+                        );
+                }
 
                 e.Result = returnRowID;
                 totalDownloadInProgress--;                
