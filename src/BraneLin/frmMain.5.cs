@@ -926,7 +926,7 @@ namespace BraneLin
         }
         private void viewHelpToolStripMenuItem_Click(object sender, EventArgs e)
         {
-
+            openWebSiteURL(Resources.HelpWebPage);
         }
 
         private void featuresRequestToolStripMenuItem_Click(object sender, EventArgs e)

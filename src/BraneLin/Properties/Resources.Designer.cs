@@ -384,6 +384,12 @@ namespace BraneLin.Properties {
             }
         }
         
+        internal static string HelpWebPage {
+            get {
+                return ResourceManager.GetString("HelpWebPage", resourceCulture);
+            }
+        }
+        
         internal static string Hmobile {
             get {
                 return ResourceManager.GetString("Hmobile", resourceCulture);
