@@ -535,6 +535,7 @@ namespace SearchProviders
             float fileSizeInMegaBytes = ((long)response.ContentLength * 10 / 1048576);
             fileSizeInMegaBytes = fileSizeInMegaBytes / 10;
             videoFormats[i, 2] = fileSizeInMegaBytes.ToString() + " MB";
+            response.Close();
           }
           catch // Ignore Errors
           {
@@ -559,6 +560,7 @@ namespace SearchProviders
       {
         MessageBox.Show("Invalid URL");
         Application.Exit();
+        return null;
       }
 
       try
@@ -566,8 +568,9 @@ namespace SearchProviders
         WebClient Web = new WebClient();
         result = Web.DownloadString(u);
 
-        // If the page contains "Error:", nothing is extracted and u stays the normalized page URL.
-        if (result.IndexOf("Error:") < 0)
+        // If the page contains "Error:" or has no format map, nothing is extracted and u stays the
+        // normalized page URL.
+        if (result.IndexOf("Error:") < 0 && result.IndexOf("fmt_url_map=", StringComparison.CurrentCultureIgnoreCase) >= 0)
         {
           int valueStart = 0;
           int valueEnd = 0;
