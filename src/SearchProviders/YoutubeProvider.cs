@@ -27,6 +27,7 @@ namespace SearchProviders
     public string _savedFileFullPath;
     public int _savedFileQuality;
     bool _downloadCompletedForCurrentFile = false;
+    readonly object searchLock = new object();
     #endregion
 
     #region Constructor
@@ -350,7 +351,6 @@ namespace SearchProviders
     public void SearchnDownloadVideos(string keyWords, int max, string folderPath,
                                             bool shouldDownload, int defaultSaveFormat, int startSearc)
     {
-      object searchLock = new object();
       lock (searchLock)
       {
         int m = max;
@@ -378,7 +378,7 @@ namespace SearchProviders
             // from 51, then the last 20 from 100 + startSearc.
             if (toDownload < 50)
             {
-              rq = System.Net.WebRequest.Create("http://gdata.youtube.com/feeds/api/videos?vq=" + keyWords + "&start-index=" + (downloaded + startSearc) + "&max-results=" + toDownload) as HttpWebRequest;
+              rq = System.Net.WebRequest.Create("http://gdata.youtube.com/feeds/api/videos?vq=" + HttpUtility.UrlEncode(keyWords) + "&start-index=" + (downloaded + startSearc) + "&max-results=" + toDownload) as HttpWebRequest;
               downloaded = downloaded + toDownload;
               toDownload = 0;
             }
@@ -388,12 +388,12 @@ namespace SearchProviders
               // loop.
               if (downloaded == (int)950)
               {
-                rq = System.Net.WebRequest.Create("http://gdata.youtube.com/feeds/api/videos?vq=" + keyWords + "&start-index=" + (downloaded + startSearc) + "&max-results=49") as HttpWebRequest;
+                rq = System.Net.WebRequest.Create("http://gdata.youtube.com/feeds/api/videos?vq=" + HttpUtility.UrlEncode(keyWords) + "&start-index=" + (downloaded + startSearc) + "&max-results=49") as HttpWebRequest;
                 downloaded = downloaded + (int)49;
               }
               else
               {
-                rq = System.Net.WebRequest.Create("http://gdata.youtube.com/feeds/api/videos?vq=" + keyWords + "&start-index=" + (downloaded + (int)1) + "&max-results=50") as HttpWebRequest;
+                rq = System.Net.WebRequest.Create("http://gdata.youtube.com/feeds/api/videos?vq=" + HttpUtility.UrlEncode(keyWords) + "&start-index=" + (downloaded + (int)1) + "&max-results=50") as HttpWebRequest;
                 downloaded = downloaded + (int)50;
               }
               toDownload = m - downloaded;
