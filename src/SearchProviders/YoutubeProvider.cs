@@ -97,7 +97,7 @@ namespace SearchProviders
     #region Private Support Methods
     /// <summary>
     /// This launches one BackgroundWorker per entry, keeping at most maxSimultaneousDownload
-    /// running, and blocks until isProcessing is cleared.
+    /// running, and blocks until the workers finish or isProcessing is cleared.
     /// </summary>
     private void downloadYoutubeURI(ref ArrayList entries, string theFolderPath, int theDefaultSaveFormat, int maxSimultaneousDownload)
     {
@@ -115,7 +115,7 @@ namespace SearchProviders
           p.WorkerSupportsCancellation = true;
           p.RunWorkerCompleted += new RunWorkerCompletedEventHandler(backgroundDownload_RunWorkerCompleted);
           p.DoWork += new DoWorkEventHandler(backgroundDownload_DoWork);
-          totalDownloadInProgress++; ;
+          Interlocked.Increment(ref totalDownloadInProgress);
           p.RunWorkerAsync(fields);
           // This throttle runs on the calling thread. DoEvents keeps the UI responsive while the
           // in-progress count is at the limit. maxSimultaneousDownload must be at least 1.
@@ -125,9 +125,9 @@ namespace SearchProviders
             Application.DoEvents();
           }
         }
-        // Nothing in the workers clears isProcessing, so this wait ends only when another caller
-        // sets it false.
-        while (isProcessing)
+        // This wait ends when the last worker has finished, or when another caller sets
+        // isProcessing false.
+        while (isProcessing && totalDownloadInProgress > 0)
         {
           System.Threading.Thread.Sleep(250);
           Application.DoEvents();
@@ -160,10 +160,14 @@ namespace SearchProviders
       if (isProcessing == false) return;
       // This holds the thumbnail link, not the video link.
       _currentlyDownloadingURI = p.thumbnailURI;
-      content = getContent(p.youtubeURI);
-      // This must follow getContent, because it parses that method's result and fills the shared
-      // videoFormats table.
-      getVideoFormat(ref content);
+      // Each worker parses its page into its own table, so parallel workers and earlier videos
+      // leave no URLs in it. The table is published when the file is complete.
+      YoutubeProvider page = new YoutubeProvider();
+      content = page.getContent(p.youtubeURI);
+      // This must follow getContent, because it parses that method's result and fills the
+      // worker's videoFormats table.
+      page.getVideoFormat(ref content);
+      string[,] videoFormats = page.videoFormats;
       long packetDownloaded;
       string saveFileExt = "flv";
 
@@ -263,55 +267,68 @@ namespace SearchProviders
       request = (HttpWebRequest)WebRequest.Create(fmt_url_uri);
       request.Method = "GET";
       response = (HttpWebResponse)request.GetResponse();
-
-      fileSize = response.ContentLength;
-
-      const int packetSize = 8192;
-      byte[] Buffer = new byte[packetSize];
-      SourceStream = response.GetResponseStream();
-
-      outputFileComment = outputFileComment + "(" + System.DateTime.Now + ")";
-      // The timestamp's separators such as ':' cannot appear in a file name, so / : * ? " < > |
-      // are replaced with spaces after it is appended.
-      outputFileComment = Regex.Replace(outputFileComment, @"[\/:*?""<>|]", " ");
-      // folderPath is joined without a separator, so it must already end in one. FileMode.Create
-      // overwrites an existing file.
-      TargetStream = new FileStream(folderPath + outputFileComment + "." + saveFileExt, FileMode.Create);
-
-      _savedFileFullPath = folderPath + outputFileComment + "." + saveFileExt;
-
-      EndPosition = fileSize;
-
-      do
+      TargetStream = null;
+      // The file and the response are closed on errors too, so the connection is handed back.
+      try
       {
-        packetDownloaded = SourceStream.Read(Buffer, 0, packetSize);
-        // When Content-Length is known, the last chunk is clamped so no more than the announced
-        // length is written. When it is -1, reading goes on until the stream returns 0.
-        if (EndPosition > 0 && StartPosition + packetDownloaded > EndPosition)
-        {
-          packetDownloaded = (int)(EndPosition - StartPosition);
-        }
-        TargetStream.Position = StartPosition;
-        TargetStream.Write(Buffer, 0, (int)packetDownloaded);
-        StartPosition = StartPosition + packetDownloaded;
-        // The completion flag is set only when the length was known and reached.
-        if (EndPosition > 0 && StartPosition >= EndPosition)
-        {
-          _downloadCompletedForCurrentFile = true;
-          break;
-        }
-      }
-      while (packetDownloaded > 0 && isProcessing);
+        fileSize = response.ContentLength;
 
-      TargetStream.Close();
+        const int packetSize = 8192;
+        byte[] Buffer = new byte[packetSize];
+        SourceStream = response.GetResponseStream();
+
+        outputFileComment = outputFileComment + "(" + System.DateTime.Now + ")";
+        // The timestamp's separators such as ':' cannot appear in a file name, so \ / : * ? " < > |
+        // are replaced with spaces after it is appended.
+        outputFileComment = Regex.Replace(outputFileComment, @"[\\/:*?""<>|]", " ");
+        // folderPath is joined without a separator, so it must already end in one. FileMode.Create
+        // overwrites an existing file.
+        TargetStream = new FileStream(folderPath + outputFileComment + "." + saveFileExt, FileMode.Create);
+
+        // Each worker keeps its own position and length; the shared fields only show progress.
+        long position = 0;
+        long length = response.ContentLength;
+
+        do
+        {
+          packetDownloaded = SourceStream.Read(Buffer, 0, packetSize);
+          // When Content-Length is known, the last chunk is clamped so no more than the announced
+          // length is written. When it is -1, reading goes on until the stream returns 0.
+          if (length > 0 && position + packetDownloaded > length)
+          {
+            packetDownloaded = (int)(length - position);
+          }
+          TargetStream.Position = position;
+          TargetStream.Write(Buffer, 0, (int)packetDownloaded);
+          position = position + packetDownloaded;
+          fileSize = length;
+          StartPosition = position;
+          // The completion flag is set only when the length was known and reached.
+          if (length > 0 && position >= length)
+          {
+            this.videoFormats = videoFormats;
+            _savedFileFullPath = folderPath + outputFileComment + "." + saveFileExt;
+            _downloadCompletedForCurrentFile = true;
+            break;
+          }
+        }
+        while (packetDownloaded > 0 && isProcessing);
+      }
+      finally
+      {
+        if (TargetStream != null) TargetStream.Close();
+        response.Close();
+      }
       StartPosition = 0;
-      fraction++;                  // the variable 'fraction' is the total number of videos downloaded
-      totalDownloadInProgress--;
+      lock (SelectedEntries) fraction++;   // the variable 'fraction' is the total number of videos downloaded
     }
 
     void backgroundDownload_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
-
+      // Every worker ends here, whichever way it left DoWork, so the throttle always moves on.
+      Interlocked.Decrement(ref totalDownloadInProgress);
+      if (e.Error != null)
+        MessageBox.Show(e.Error.Message);
     }
 
     void backgroundDownload_ProgressChanged(object sender, ProgressChangedEventArgs e)
