@@ -54,12 +54,14 @@ namespace BraneLin
 
             string sizePreset = cbSizePreset.Text;
 
-            // "qvga (320x240)" splits into "qvga " and "320x240)", which yields "320x240". Items
-            // without exactly one "(" leave the value box as it was.
+            // "qvga (320x240)" splits into "qvga " and "320x240)", which yields "320x240". The
+            // not-set item clears the value box; the user-defined item leaves it as it was.
             string[] data = sizePreset.Split('(');
 
             if (data.Length == 2)
                 txtVideoSizeValue.Text = data[1].Replace(")", "").Trim();
+            else if (cbSizePreset.SelectedIndex == 0)
+                txtVideoSizeValue.Text = "";
 
             txtParametersValue.Text = getVideoSizeValue();
         }

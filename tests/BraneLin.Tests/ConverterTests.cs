@@ -210,15 +210,15 @@ namespace BraneLin.Tests
         }
 
         [Theory]
-        [InlineData("", "-i %1 -s 320x240")]
+        [InlineData("", "-i %1")]
         [InlineData("cbSizePreset=2 txtOutputExtensionValue=.avi", "-i %1 -s 176x144 %1.avi")]
         [InlineData("cbSizePreset=29 txtVideoSizeValue=200x100 txtOutputExtensionValue=flv", "-i %1 -s 200x100 %1.flv")]
         [InlineData("cbAspectRatioPreset=1 cbFrameRatePreset=3 cbVideoBitRate=2 cbAudioSamplePreset=6 xbAudioChannelPreset=3 cbAudioBitRatePreset=8 txtOutputExtensionValue=mp4",
-            "-i %1 -s 320x240 -aspect 16:9 -r 24000/1001 -b 512k -ar 44100 -ac 6 -ab 128k %1.mp4")]
-        [InlineData("cbVideoBitRate=5 txtVideoBitRateValue=800k cbAudioBitRatePreset=13 txtAudioBitRateValue=99 txtOutputExtensionValue=mkv", "-i %1 -s 320x240 -b 800k -ab 99k %1.mkv")]
+            "-i %1 -aspect 16:9 -r 24000/1001 -b 512k -ar 44100 -ac 6 -ab 128k %1.mp4")]
+        [InlineData("cbVideoBitRate=5 txtVideoBitRateValue=800k cbAudioBitRatePreset=13 txtAudioBitRateValue=99 txtOutputExtensionValue=mkv", "-i %1 -b 800k -ab 99k %1.mkv")]
         [InlineData("checkBoxImproveVideoQuality=1 txtVideoQualityQscaleValue=3 checkBoxStartTimeOption=1 numericUpDownStartTime=300 cbTargetDVVideo=2 txtOutputExtensionValue=dv",
-            "-i %1 -s 320x240 -qscale 3 -ss 300 -t 301 -target pal-dv %1.dv")]
-        [InlineData("txtVideoQualityQscaleValue=3 checkBoxStartTimeOption=0 numericUpDownStartTime=5 cbTargetDVVideo=1 txtOutputExtensionValue=dv", "-i %1 -s 320x240 -target ntsc-dv %1.dv")]
+            "-i %1 -qscale 3 -ss 300 -t 301 -target pal-dv %1.dv")]
+        [InlineData("txtVideoQualityQscaleValue=3 checkBoxStartTimeOption=0 numericUpDownStartTime=5 cbTargetDVVideo=1 txtOutputExtensionValue=dv", "-i %1 -target ntsc-dv %1.dv")]
         public void TheWizardBuildsTheCommandFromItsFields(string fields, string command)
         {
             using (dlgffmpegCommandWizard wizard = new dlgffmpegCommandWizard())
