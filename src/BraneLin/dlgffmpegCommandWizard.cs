@@ -343,13 +343,13 @@ namespace BraneLin
 
             if (checkBoxStartTimeOption.Checked)
             {
-                // A start of zero leaves out -ss. The end control's Minimum is 1, so -t is always
-                // written while the range is enabled.
+                // A start of zero leaves out -ss. The end control's Minimum is 1, so -to (the end
+                // position, not a duration) is always written while the range is enabled.
                 if (numericUpDownStartTime.Value > 0)
                     sb.Append("-ss " + numericUpDownStartTime.Text.Trim() + " ");
 
                 if (numericUpDownEndTime.Value > 0)
-                    sb.Append("-t " + numericUpDownEndTime.Text.Trim() + " ");
+                    sb.Append("-to " + numericUpDownEndTime.Text.Trim() + " ");
             }
 
             // Index 0 means no target, and indices above 2 add nothing.

@@ -217,7 +217,7 @@ namespace BraneLin.Tests
             "-i %1 -aspect 16:9 -r 24000/1001 -b 512k -ar 44100 -ac 6 -ab 128k %1.mp4")]
         [InlineData("cbVideoBitRate=5 txtVideoBitRateValue=800k cbAudioBitRatePreset=13 txtAudioBitRateValue=99 txtOutputExtensionValue=mkv", "-i %1 -b 800k -ab 99k %1.mkv")]
         [InlineData("checkBoxImproveVideoQuality=1 txtVideoQualityQscaleValue=3 checkBoxStartTimeOption=1 numericUpDownStartTime=300 cbTargetDVVideo=2 txtOutputExtensionValue=dv",
-            "-i %1 -qscale 3 -ss 300 -t 301 -target pal-dv %1.dv")]
+            "-i %1 -qscale 3 -ss 300 -to 301 -target pal-dv %1.dv")]
         [InlineData("txtVideoQualityQscaleValue=3 checkBoxStartTimeOption=0 numericUpDownStartTime=5 cbTargetDVVideo=1 txtOutputExtensionValue=dv", "-i %1 -target ntsc-dv %1.dv")]
         public void TheWizardBuildsTheCommandFromItsFields(string fields, string command)
         {
