@@ -344,12 +344,14 @@ namespace BraneLin
             if (checkBoxStartTimeOption.Checked)
             {
                 // A start of zero leaves out -ss. The end control's Minimum is 1, so -to (the end
-                // position, not a duration) is always written while the range is enabled.
+                // position, not a duration) is always written while the range is enabled. Value is
+                // written as the box shows it, since ValueChanged comes before the box's Text is
+                // refreshed.
                 if (numericUpDownStartTime.Value > 0)
-                    sb.Append("-ss " + numericUpDownStartTime.Text.Trim() + " ");
+                    sb.Append("-ss " + numericUpDownStartTime.Value.ToString("F0") + " ");
 
                 if (numericUpDownEndTime.Value > 0)
-                    sb.Append("-to " + numericUpDownEndTime.Text.Trim() + " ");
+                    sb.Append("-to " + numericUpDownEndTime.Value.ToString("F0") + " ");
             }
 
             // Index 0 means no target, and indices above 2 add nothing.
