@@ -342,14 +342,15 @@ namespace BraneLin
                 int totCont = listBoxFileToConvert.Items.Count + openFileDialog.FileNames.Length;
                 // When the list is empty, the first picked file is always added, whatever the
                 // edition. In the trial edition this is the only file that gets in.
+                int firstNotAdded = 0;
                 if (listBoxFileToConvert.Items.Count == 0)
                 {
 
                     listBoxFileToConvert.Items.Add(openFileDialog.FileNames[0]);
+                    firstNotAdded = 1;
                 }
-                // When the list was empty, the full edition also adds FileNames[0] again through
-                // AddRange, so that first file shows up twice. The wait cursor is reset only
-                // inside this branch.
+                // When the list was empty, the full edition adds the picked files after the first,
+                // which is already in. The wait cursor is reset only inside this branch.
                 if (totCont > 1)
                 {
                     // APP_CURRENT_EDITION 0 is the trial edition. It keeps at most one file in the
@@ -360,7 +361,8 @@ namespace BraneLin
                     }
                     else
                     {
-                        listBoxFileToConvert.Items.AddRange(openFileDialog.FileNames);
+                        for (int i = firstNotAdded; i < openFileDialog.FileNames.Length; i++)
+                            listBoxFileToConvert.Items.Add(openFileDialog.FileNames[i]);
                     }
 
                     Cursor.Current = Cursors.Default;
