@@ -268,17 +268,16 @@ namespace BraneLin
                     {
                         
                         // Custom mode replaces the extension with a lone dot, so the output name
-                        // ends in "." and the parameters are expected to supply the format.
-                        // Replace swaps every occurrence of the extension text inside the name,
-                        // not just the final one. For example, "a.mp4.mp4" becomes "a..".
-                        outputFile = outputFolder + "\\" + file.Name.Replace(file.Extension, "." ) ;
+                        // ends in "." and the parameters are expected to supply the format. Only
+                        // the final extension is replaced; "a.mp4.mp4" becomes "a.mp4.".
+                        outputFile = outputFolder + "\\" + Path.GetFileNameWithoutExtension(file.Name) + "." ;
                         // URL-decoding turns "%20" into a space and "+" into a space as well. So a
                         // real "+" in a file name is lost in the output path.
                         outputFile = HttpUtility.UrlDecode(outputFile).Replace("&amp;","&");
                     }
                     else
                     {
-                        outputFile = outputFolder + "\\" + file.Name.Replace(file.Extension, "." + fileOutputFormat);
+                        outputFile = outputFolder + "\\" + Path.GetFileNameWithoutExtension(file.Name) + "." + fileOutputFormat;
 
                         outputFile = HttpUtility.UrlDecode(outputFile).Replace("&amp;", "&");
                     }

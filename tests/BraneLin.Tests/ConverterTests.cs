@@ -96,6 +96,17 @@ namespace BraneLin.Tests
                 Assert.Contains("176|144", Probe(output));
                 Assert.Contains(status, s => s.EndsWith("100%"));
                 Assert.Contains("1 of 1", label.Text);
+
+                // A file without an extension gets the format's extension added.
+                string bare = Path.Combine(Path.GetDirectoryName(clip), "bare clip");
+                File.Copy(clip, bare);
+                ListBox toConvert = Ui.Get<ListBox>(form, "listBoxFileToConvert");
+                toConvert.Items.Clear();
+                toConvert.Items.Add(bare);
+                Ui.Get<Button>(form, "btnConvert").PerformClick();
+                Assert.True(Ui.WaitUntil(() => converted.Items.Count == 2));
+                Assert.Equal(Path.Combine(outDir, "bare clip.3gp"), converted.Items[1]);
+                Assert.Contains("176|144", Probe((string)converted.Items[1]));
                 form.Close();
             }
         }
