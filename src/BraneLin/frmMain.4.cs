@@ -271,15 +271,14 @@ namespace BraneLin
                         // ends in "." and the parameters are expected to supply the format. Only
                         // the final extension is replaced; "a.mp4.mp4" becomes "a.mp4.".
                         outputFile = outputFolder + "\\" + Path.GetFileNameWithoutExtension(file.Name) + "." ;
-                        // URL-decoding turns "%20" into a space and "+" into a space as well. So a
-                        // real "+" in a file name is lost in the output path.
-                        outputFile = HttpUtility.UrlDecode(outputFile).Replace("&amp;","&");
+                        // Only "&amp;" is turned back into "&"; a "+" or "%" in a file name is kept.
+                        outputFile = outputFile.Replace("&amp;","&");
                     }
                     else
                     {
                         outputFile = outputFolder + "\\" + Path.GetFileNameWithoutExtension(file.Name) + "." + fileOutputFormat;
 
-                        outputFile = HttpUtility.UrlDecode(outputFile).Replace("&amp;", "&");
+                        outputFile = outputFile.Replace("&amp;", "&");
                     }
 
 
