@@ -846,9 +846,8 @@ namespace BraneLin
         void enc_OnEncodeProgress(object sender, VideoEncoder.EncodeProgressEventArgs e)
         {
             int total = listBoxFileToConvert.Items.Count;
-            // total - (total - totalConvertion) reduces to totalConvertion, the count still
-            // remaining, not the index of the current file.
-            lblStatus.Text = string.Format(lblStatus.AccessibleDescription, total - (total - totalConvertion), total, e.Percentage.ToString()+"%");            
+            // total - totalConvertion files are done, so the current file is the one after them.
+            lblStatus.Text = string.Format(lblStatus.AccessibleDescription, total - totalConvertion + 1, total, e.Percentage.ToString()+"%");            
             progressBarConvertion.Value = (int)e.Percentage;
             progressBarConvertion.ProgressBar.Refresh();
             Cursor.Current = Cursors.WaitCursor;
