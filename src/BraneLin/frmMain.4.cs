@@ -889,7 +889,7 @@ namespace BraneLin
             while (listBoxConvertedFile.SelectedItems.Count > 0) 
             {
 
-                listBoxConvertedFile.Items.Remove(listBoxConvertedFile.SelectedItems[listBoxConvertedFile.SelectedItems.Count - 1]);
+                listBoxConvertedFile.Items.RemoveAt(listBoxConvertedFile.SelectedIndices[listBoxConvertedFile.SelectedIndices.Count - 1]);
 
             }
             toolStripButton2.Enabled = listBoxConvertedFile.Items.Count > 0;
@@ -905,7 +905,7 @@ namespace BraneLin
         {            
             while (listBoxFileToConvert.SelectedItems.Count > 0)
             {
-                listBoxFileToConvert.Items.Remove(listBoxFileToConvert.SelectedItems[listBoxFileToConvert.SelectedItems.Count - 1]);
+                listBoxFileToConvert.Items.RemoveAt(listBoxFileToConvert.SelectedIndices[listBoxFileToConvert.SelectedIndices.Count - 1]);
             }
 
             btnRemoveSelectedSourceToConvert.Enabled = listBoxFileToConvert.Items.Count > 0;
