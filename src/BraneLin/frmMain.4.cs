@@ -214,7 +214,7 @@ namespace BraneLin
             string fileformat = VideoEncoder.QuickVideoEncodingCommands.MP4MediumQualityCIF;
             bool isVideoFormat = false;
             // totalConvertion counts the files still to finish. The finish handler decrements it,
-            // and missing files are subtracted in the loop below.
+            // also for the missing files the loop below hands it.
             totalConvertion = 0;
 
             
@@ -308,9 +308,9 @@ namespace BraneLin
                 }
                 else
                 {
-                    // A missing file is taken off the remaining count, so the final "done" check
-                    // can still reach zero.
-                    totalConvertion--;
+                    // A missing file goes through the finish handler on the UI thread as a failed
+                    // one, so the count is taken off there and the final "done" check still runs.
+                    this.Invoke(new VideoEncoder.EncodeFinishedEventHandler(enc_OnEncodeFinished), this, new VideoEncoder.EncodeFinishedEventArgs { EncodedVideoInfo = new VideoEncoder.EncodedVideo() });
                 }
             }
         }
@@ -828,7 +828,7 @@ namespace BraneLin
                 listBoxConvertedFile.Items.Add(e.EncodedVideoInfo.EncodedVideoPath);
             
             // Reaching zero shows the completion message once, after the last file. Skipped
-            // missing files were already counted off.
+            // missing files come here too, from ConvertFile.
             if  (totalConvertion == 0)
             {
                 statusStrip1.BeginInvoke(delegateMakeStatusStripVisible, statusStrip1, false);
