@@ -172,17 +172,19 @@ namespace BraneLin
             // dialog returns before the thread starts, so the thread object is simply dropped.
             if (cbConvertionOutputFormat.SelectedIndex == cbConvertionOutputFormat.Items.Count - 1)
             {
-                dlgffmpegCommandWizard manualForm = new dlgffmpegCommandWizard();                
-                manualForm.getParameters = customConvetionPrameters;
-                if (manualForm.ShowDialog() == DialogResult.OK)
+                using (dlgffmpegCommandWizard manualForm = new dlgffmpegCommandWizard())
                 {
-                    // The entered parameters are stored in the field so the dialog opens with them
-                    // next time.
-                    theCustomParameter = customConvetionPrameters = manualForm.getParameters ;
-                    customConvetionPrameters = theCustomParameter;
+                    manualForm.getParameters = customConvetionPrameters;
+                    if (manualForm.ShowDialog() == DialogResult.OK)
+                    {
+                        // The entered parameters are stored in the field so the dialog opens with
+                        // them next time.
+                        theCustomParameter = customConvetionPrameters = manualForm.getParameters ;
+                        customConvetionPrameters = theCustomParameter;
+                    }
+                    else
+                        return;
                 }
-                else
-                    return;
             }
 
             // An empty string tells ConvertFile to use the preset chosen in the combo boxes. Any
