@@ -668,12 +668,11 @@ namespace BraneLin
                         break; 
                     }                    
                 // Index 10 is the manual-parameters entry and is normally handled before this
-                // method is called. This branch touches controls directly from the worker thread
-                // and leaves the mp3 extension with the MP4 preset.
+                // method is called. This branch changes the quality box on the UI thread and
+                // leaves the mp3 extension with the MP4 preset.
                 case 10:
                     {
-                        cbOuputFormatQuality.Enabled = false;
-                        cbOuputFormatQuality.Text = "";                        
+                        this.Invoke(new MethodInvoker(delegate { cbOuputFormatQuality.Enabled = false; cbOuputFormatQuality.Text = ""; }));
                         break;
                     }
                 // Any other index, including -1 with nothing selected, falls back to 192 kbps MP3.
