@@ -938,7 +938,7 @@ namespace BraneLin
 
         /// <summary>
         /// Process.Start opens the URL with the system's default handler. Any failure is ignored,
-        /// and in that case the wait cursor is left in place.
+        /// and in that case the wait cursor is taken off again.
         /// </summary>
         private void openWebSiteURL(string url)
         {
@@ -951,7 +951,7 @@ namespace BraneLin
             }
             catch (System.Exception)
             {
-                
+                this.Cursor = Cursors.Default;
             }
         }
         private void supportRequestToolStripMenuItem_Click(object sender, EventArgs e)
