@@ -378,13 +378,11 @@ namespace BraneLin
         private void Download(Object startPoint)
         {
             bool badURL = false;
-            Int32 startAt;
+            Int64 startAt;
             isProcessing = true;
             try
             {
-                // Convert.ToInt32 throws OverflowException for a partial file of 2 GB or more.
-                // Nothing catches it here, so only the finally block runs.
-                startAt = Convert.ToInt32(startPoint);
+                startAt = Convert.ToInt64(startPoint);
 
                 // If a HEAD request shows the remote length equals what is already on disk, the
                 // file is complete. The method returns early, and the finally block still reports
@@ -398,10 +396,9 @@ namespace BraneLin
                         fileSizeRequest.Method = "HEAD";
                         fileSizeRequest.Timeout = 10000;
                         HttpWebResponse fileSizeRes = (HttpWebResponse)fileSizeRequest.GetResponse();
-                        // The cast to Int32 limits this comparison to lengths under 2 GB.
                         // ContentLength is -1 when the server sends no length, so the early return
                         // is then never taken.
-                        Int32 length = (Int32)fileSizeRes.ContentLength;
+                        Int64 length = fileSizeRes.ContentLength;
 
                         if (startAt == length)
                         {
