@@ -180,6 +180,7 @@ namespace BraneLin
                         {
                             if (cancelSingleFileDownloadJob)
                             {
+                                e.Cancel = true;
                                 break;
                             }
                             target.Write(data, 0, bytesRead);
@@ -199,10 +200,11 @@ namespace BraneLin
 
         private void backgroundworkerSingleDownload_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // the file was successfully downloaded.
             isProcessing = false;
-            // Always reports success, whether or not the work ended by cancel or error.
-            downloadCompleted(true);
+            // Success is reported only when the work ran to the end, and an error reports a
+            // failure. A cancel reports nothing, as the cancel button has already reset the UI.
+            if (!e.Cancelled)
+                downloadCompleted(e.Error == null);
         }
 
         private void downloadCompleted(bool showSuccessMessage)
@@ -210,8 +212,10 @@ namespace BraneLin
             singleFileDOwnloadItemVisible(false);
             enableDownloadLinkForSibleDownload(true);
             // Invoke marshals to the UI thread. This is needed when downloadCompleted is reached
-            // from a thread other than the UI thread, and harmless when it is already on it.
-            this.Invoke(new addDowloadedFileToListDelegate(addDowloadedFileToList), new object[] { singleDownloadVideoURLs, saveSingleFileTo });
+            // from a thread other than the UI thread, and harmless when it is already on it. Only a
+            // downloaded file is listed.
+            if (showSuccessMessage)
+                this.Invoke(new addDowloadedFileToListDelegate(addDowloadedFileToList), new object[] { singleDownloadVideoURLs, saveSingleFileTo });
             isProcessing = false;
             if (showSuccessMessage)
             {

@@ -293,6 +293,28 @@ namespace BraneLin.Tests
             }
         }
 
+        /// <summary>J7: a partial file of 2 GB that the site can't continue ends as a failed download, not listed.</summary>
+        [Fact]
+        public void J7_ResumingFromATwoGigabytePartialFileReportsTheFailureAndListsNothing()
+        {
+            using (Ui ui = new Ui())
+            {
+                string dir;
+                frmMain form = Open(out dir);
+                string file = Path.Combine(dir, "Acoustic Guitar Lesson Video for Beginners.mp4");
+                using (FileStream partial = File.Create(file))
+                    partial.SetLength(1L << 31);
+                GetInfo(form, Watch + "aG7kP2xQm1A");
+                Ui.Get<Button>(form, "btnDownloadSingleFile").PerformClick();
+                Assert.True(Ui.WaitUntil(() => ui.SawText(R.DownloadFailed)));
+                Assert.False(ui.SawText(R.FileDownloaded));
+                Assert.Empty(Ui.Get<ListView>(form, "listViewDownloadedList").Items);
+                Assert.True(Ui.Get<Button>(form, "btnDownloadSingleFile").Enabled);
+                File.Delete(file);
+                form.Close();
+            }
+        }
+
         /// <summary>J8: tile double-click, list Play and single thumbnail open the player.</summary>
         [Fact]
         public void J8_PlayOpensThePlayerForTheVideo()
