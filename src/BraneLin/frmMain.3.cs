@@ -171,10 +171,9 @@ namespace BraneLin
                     using (Stream target = new FileStream(filePath, FileMode.Create, FileAccess.Write, FileShare.None))
                     {
                         int bytesRead = 0;
-                        // The buffer is sized to the full Content-Length, so one Read can take up
-                        // to the whole file. It throws when the length is -1. Progress is measured
-                        // against data.Length, which is that same length.
-                        byte[] data = new byte[fileLength];
+                        // Reads in 2048-byte chunks. Progress is measured against the
+                        // Content-Length, and not reported when the length is -1.
+                        byte[] data = new byte[2048];
 
                         while ((bytesRead = source.Read(data, 0, data.Length)) > 0)
                         {
@@ -186,10 +185,11 @@ namespace BraneLin
                             target.Write(data, 0, bytesRead);
                             totalDownloadedByte = totalDownloadedByte + bytesRead;
                             double totalBytesRead = totalDownloadedByte;
-                            double totalBytes = data.Length;
+                            double totalBytes = fileLength;
                             double progressD = totalBytesRead / totalBytes;
                             Int32 progress = (Int32)(progressD * 100);
-                            backgroundworkerSingleDownload.ReportProgress(progress);
+                            if (fileLength > 0)
+                                backgroundworkerSingleDownload.ReportProgress(progress);
                         }
                         target.Close();
                     }
