@@ -376,8 +376,8 @@ namespace BraneLin
         /// Runs on the worker thread started with the byte count already on disk. A start point
         /// above zero resumes by appending from that offset, and zero starts a fresh file. UI
         /// updates always go through Invoke. The finally block reports success only when the loop
-        /// ran to the end without pause, cancel or error, and reports failure whenever badURL is
-        /// set.
+        /// ran to the end without pause, cancel or error, and reports failure when badURL is set
+        /// and the job was not paused or cancelled (their abort can land in a request's catch).
         /// </summary>
         private void Download(Object startPoint)
         {
@@ -530,7 +530,7 @@ namespace BraneLin
                         this.Invoke(downloadCompcallBack, new object[] { true });
                     }
                 }
-                else
+                else if (!goPause && !cancelSingleFileDownloadJob)
                 {
                     downloadCompleteddelegate downloadCompcallBack = new downloadCompleteddelegate(downloadCompleted);
                     this.Invoke(downloadCompcallBack, new object[] { false });
