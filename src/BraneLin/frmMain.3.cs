@@ -403,10 +403,10 @@ namespace BraneLin
                         // ContentLength is -1 when the server sends no length, so the early return
                         // is then never taken.
                         Int64 length = fileSizeRes.ContentLength;
+                        fileSizeRes.Close();
 
                         if (startAt == length)
                         {
-                            fileSizeRes.Close();
                             return;
                         }
                     }
