@@ -447,6 +447,9 @@ namespace BraneLin
                 }
 
                 if (webResponse == null) return;
+                // A server that ignores the range sends the whole file (200, not 206), which then
+                // replaces the partial data instead of being appended to it.
+                if (webResponse.StatusCode != HttpStatusCode.PartialContent) startAt = 0;
 
                 Int64 fileSize = webResponse.ContentLength;
 
