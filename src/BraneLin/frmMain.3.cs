@@ -492,8 +492,10 @@ namespace BraneLin
                         UpdateProgessCallback upProg = new UpdateProgessCallback(UpdateProgress);
                         // The total is fileSize + startAt because fileSize covers only the
                         // remaining range. Example: with 300 bytes already on disk and 700 sent,
-                        // progress is strLocal.Length / 1000.
-                        this.Invoke(upProg, new object[] { strLocal.Length, fileSize + startAt });
+                        // progress is strLocal.Length / 1000. A response without a length (-1) shows
+                        // no progress.
+                        if (fileSize >= 0)
+                            this.Invoke(upProg, new object[] { strLocal.Length, fileSize + startAt });
                         if (goPause || cancelSingleFileDownloadJob)
                         {
                             break;
