@@ -54,12 +54,14 @@ namespace BraneLin
 
             string sizePreset = cbSizePreset.Text;
 
-            // "qvga (320x240)" splits into "qvga " and "320x240)", which yields "320x240". Items
-            // without exactly one "(" leave the value box as it was.
+            // "qvga (320x240)" splits into "qvga " and "320x240)", which yields "320x240". The
+            // not-set item clears the value box; the user-defined item leaves it as it was.
             string[] data = sizePreset.Split('(');
 
             if (data.Length == 2)
                 txtVideoSizeValue.Text = data[1].Replace(")", "").Trim();
+            else if (cbSizePreset.SelectedIndex == 0)
+                txtVideoSizeValue.Text = "";
 
             txtParametersValue.Text = getVideoSizeValue();
         }
@@ -341,13 +343,15 @@ namespace BraneLin
 
             if (checkBoxStartTimeOption.Checked)
             {
-                // A start of zero leaves out -ss. The end control's Minimum is 1, so -t is always
-                // written while the range is enabled.
+                // A start of zero leaves out -ss. The end control's Minimum is 1, so -to (the end
+                // position, not a duration) is always written while the range is enabled. Value is
+                // written as the box shows it, since ValueChanged comes before the box's Text is
+                // refreshed.
                 if (numericUpDownStartTime.Value > 0)
-                    sb.Append("-ss " + numericUpDownStartTime.Text.Trim() + " ");
+                    sb.Append("-ss " + numericUpDownStartTime.Value.ToString("F0") + " ");
 
                 if (numericUpDownEndTime.Value > 0)
-                    sb.Append("-t " + numericUpDownEndTime.Text.Trim() + " ");
+                    sb.Append("-to " + numericUpDownEndTime.Value.ToString("F0") + " ");
             }
 
             // Index 0 means no target, and indices above 2 add nothing.

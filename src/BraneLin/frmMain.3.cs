@@ -171,24 +171,25 @@ namespace BraneLin
                     using (Stream target = new FileStream(filePath, FileMode.Create, FileAccess.Write, FileShare.None))
                     {
                         int bytesRead = 0;
-                        // The buffer is sized to the full Content-Length, so one Read can take up
-                        // to the whole file. It throws when the length is -1. Progress is measured
-                        // against data.Length, which is that same length.
-                        byte[] data = new byte[fileLength];
+                        // Reads in 2048-byte chunks. Progress is measured against the
+                        // Content-Length, and not reported when the length is -1.
+                        byte[] data = new byte[2048];
 
                         while ((bytesRead = source.Read(data, 0, data.Length)) > 0)
                         {
                             if (cancelSingleFileDownloadJob)
                             {
+                                e.Cancel = true;
                                 break;
                             }
                             target.Write(data, 0, bytesRead);
                             totalDownloadedByte = totalDownloadedByte + bytesRead;
                             double totalBytesRead = totalDownloadedByte;
-                            double totalBytes = data.Length;
+                            double totalBytes = fileLength;
                             double progressD = totalBytesRead / totalBytes;
                             Int32 progress = (Int32)(progressD * 100);
-                            backgroundworkerSingleDownload.ReportProgress(progress);
+                            if (fileLength > 0)
+                                backgroundworkerSingleDownload.ReportProgress(progress);
                         }
                         target.Close();
                     }
@@ -199,10 +200,11 @@ namespace BraneLin
 
         private void backgroundworkerSingleDownload_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // the file was successfully downloaded.
             isProcessing = false;
-            // Always reports success, whether or not the work ended by cancel or error.
-            downloadCompleted(true);
+            // Success is reported only when the work ran to the end, and an error reports a
+            // failure. A cancel reports nothing, as the cancel button has already reset the UI.
+            if (!e.Cancelled)
+                downloadCompleted(e.Error == null);
         }
 
         private void downloadCompleted(bool showSuccessMessage)
@@ -210,8 +212,10 @@ namespace BraneLin
             singleFileDOwnloadItemVisible(false);
             enableDownloadLinkForSibleDownload(true);
             // Invoke marshals to the UI thread. This is needed when downloadCompleted is reached
-            // from a thread other than the UI thread, and harmless when it is already on it.
-            this.Invoke(new addDowloadedFileToListDelegate(addDowloadedFileToList), new object[] { singleDownloadVideoURLs, saveSingleFileTo });
+            // from a thread other than the UI thread, and harmless when it is already on it. Only a
+            // downloaded file is listed.
+            if (showSuccessMessage)
+                this.Invoke(new addDowloadedFileToListDelegate(addDowloadedFileToList), new object[] { singleDownloadVideoURLs, saveSingleFileTo });
             isProcessing = false;
             if (showSuccessMessage)
             {
@@ -372,19 +376,17 @@ namespace BraneLin
         /// Runs on the worker thread started with the byte count already on disk. A start point
         /// above zero resumes by appending from that offset, and zero starts a fresh file. UI
         /// updates always go through Invoke. The finally block reports success only when the loop
-        /// ran to the end without pause, cancel or error, and reports failure whenever badURL is
-        /// set.
+        /// ran to the end without pause, cancel or error, and reports failure when badURL is set
+        /// and the job was not paused or cancelled (their abort can land in a request's catch).
         /// </summary>
         private void Download(Object startPoint)
         {
             bool badURL = false;
-            Int32 startAt;
+            Int64 startAt;
             isProcessing = true;
             try
             {
-                // Convert.ToInt32 throws OverflowException for a partial file of 2 GB or more.
-                // Nothing catches it here, so only the finally block runs.
-                startAt = Convert.ToInt32(startPoint);
+                startAt = Convert.ToInt64(startPoint);
 
                 // If a HEAD request shows the remote length equals what is already on disk, the
                 // file is complete. The method returns early, and the finally block still reports
@@ -398,14 +400,13 @@ namespace BraneLin
                         fileSizeRequest.Method = "HEAD";
                         fileSizeRequest.Timeout = 10000;
                         HttpWebResponse fileSizeRes = (HttpWebResponse)fileSizeRequest.GetResponse();
-                        // The cast to Int32 limits this comparison to lengths under 2 GB.
                         // ContentLength is -1 when the server sends no length, so the early return
                         // is then never taken.
-                        Int32 length = (Int32)fileSizeRes.ContentLength;
+                        Int64 length = fileSizeRes.ContentLength;
+                        fileSizeRes.Close();
 
                         if (startAt == length)
                         {
-                            fileSizeRes.Close();
                             return;
                         }
                     }
@@ -446,6 +447,9 @@ namespace BraneLin
                 }
 
                 if (webResponse == null) return;
+                // A server that ignores the range sends the whole file (200, not 206), which then
+                // replaces the partial data instead of being appended to it.
+                if (webResponse.StatusCode != HttpStatusCode.PartialContent) startAt = 0;
 
                 Int64 fileSize = webResponse.ContentLength;
 
@@ -488,8 +492,10 @@ namespace BraneLin
                         UpdateProgessCallback upProg = new UpdateProgessCallback(UpdateProgress);
                         // The total is fileSize + startAt because fileSize covers only the
                         // remaining range. Example: with 300 bytes already on disk and 700 sent,
-                        // progress is strLocal.Length / 1000.
-                        this.Invoke(upProg, new object[] { strLocal.Length, fileSize + startAt });
+                        // progress is strLocal.Length / 1000. A response without a length (-1) shows
+                        // no progress.
+                        if (fileSize >= 0)
+                            this.Invoke(upProg, new object[] { strLocal.Length, fileSize + startAt });
                         if (goPause || cancelSingleFileDownloadJob)
                         {
                             break;
@@ -529,7 +535,7 @@ namespace BraneLin
                         this.Invoke(downloadCompcallBack, new object[] { true });
                     }
                 }
-                else
+                else if (!goPause && !cancelSingleFileDownloadJob)
                 {
                     downloadCompleteddelegate downloadCompcallBack = new downloadCompleteddelegate(downloadCompleted);
                     this.Invoke(downloadCompcallBack, new object[] { false });

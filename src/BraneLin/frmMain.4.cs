@@ -172,17 +172,19 @@ namespace BraneLin
             // dialog returns before the thread starts, so the thread object is simply dropped.
             if (cbConvertionOutputFormat.SelectedIndex == cbConvertionOutputFormat.Items.Count - 1)
             {
-                dlgffmpegCommandWizard manualForm = new dlgffmpegCommandWizard();                
-                manualForm.getParameters = customConvetionPrameters;
-                if (manualForm.ShowDialog() == DialogResult.OK)
+                using (dlgffmpegCommandWizard manualForm = new dlgffmpegCommandWizard())
                 {
-                    // The entered parameters are stored in the field so the dialog opens with them
-                    // next time.
-                    theCustomParameter = customConvetionPrameters = manualForm.getParameters ;
-                    customConvetionPrameters = theCustomParameter;
+                    manualForm.getParameters = customConvetionPrameters;
+                    if (manualForm.ShowDialog() == DialogResult.OK)
+                    {
+                        // The entered parameters are stored in the field so the dialog opens with
+                        // them next time.
+                        theCustomParameter = customConvetionPrameters = manualForm.getParameters ;
+                        customConvetionPrameters = theCustomParameter;
+                    }
+                    else
+                        return;
                 }
-                else
-                    return;
             }
 
             // An empty string tells ConvertFile to use the preset chosen in the combo boxes. Any
@@ -214,7 +216,7 @@ namespace BraneLin
             string fileformat = VideoEncoder.QuickVideoEncodingCommands.MP4MediumQualityCIF;
             bool isVideoFormat = false;
             // totalConvertion counts the files still to finish. The finish handler decrements it,
-            // and missing files are subtracted in the loop below.
+            // also for the missing files the loop below hands it.
             totalConvertion = 0;
 
             
@@ -268,19 +270,17 @@ namespace BraneLin
                     {
                         
                         // Custom mode replaces the extension with a lone dot, so the output name
-                        // ends in "." and the parameters are expected to supply the format.
-                        // Replace swaps every occurrence of the extension text inside the name,
-                        // not just the final one. For example, "a.mp4.mp4" becomes "a..".
-                        outputFile = outputFolder + "\\" + file.Name.Replace(file.Extension, "." ) ;
-                        // URL-decoding turns "%20" into a space and "+" into a space as well. So a
-                        // real "+" in a file name is lost in the output path.
-                        outputFile = HttpUtility.UrlDecode(outputFile).Replace("&amp;","&");
+                        // ends in "." and the parameters are expected to supply the format. Only
+                        // the final extension is replaced; "a.mp4.mp4" becomes "a.mp4.".
+                        outputFile = outputFolder + "\\" + Path.GetFileNameWithoutExtension(file.Name) + "." ;
+                        // Only "&amp;" is turned back into "&"; a "+" or "%" in a file name is kept.
+                        outputFile = outputFile.Replace("&amp;","&");
                     }
                     else
                     {
-                        outputFile = outputFolder + "\\" + file.Name.Replace(file.Extension, "." + fileOutputFormat);
+                        outputFile = outputFolder + "\\" + Path.GetFileNameWithoutExtension(file.Name) + "." + fileOutputFormat;
 
-                        outputFile = HttpUtility.UrlDecode(outputFile).Replace("&amp;", "&");
+                        outputFile = outputFile.Replace("&amp;", "&");
                     }
 
 
@@ -310,9 +310,9 @@ namespace BraneLin
                 }
                 else
                 {
-                    // A missing file is taken off the remaining count, so the final "done" check
-                    // can still reach zero.
-                    totalConvertion--;
+                    // A missing file goes through the finish handler on the UI thread as a failed
+                    // one, so the count is taken off there and the final "done" check still runs.
+                    this.Invoke(new VideoEncoder.EncodeFinishedEventHandler(enc_OnEncodeFinished), this, new VideoEncoder.EncodeFinishedEventArgs { EncodedVideoInfo = new VideoEncoder.EncodedVideo() });
                 }
             }
         }
@@ -668,12 +668,11 @@ namespace BraneLin
                         break; 
                     }                    
                 // Index 10 is the manual-parameters entry and is normally handled before this
-                // method is called. This branch touches controls directly from the worker thread
-                // and leaves the mp3 extension with the MP4 preset.
+                // method is called. This branch changes the quality box on the UI thread and
+                // leaves the mp3 extension with the MP4 preset.
                 case 10:
                     {
-                        cbOuputFormatQuality.Enabled = false;
-                        cbOuputFormatQuality.Text = "";                        
+                        this.Invoke(new MethodInvoker(delegate { cbOuputFormatQuality.Enabled = false; cbOuputFormatQuality.Text = ""; }));
                         break;
                     }
                 // Any other index, including -1 with nothing selected, falls back to 192 kbps MP3.
@@ -830,7 +829,7 @@ namespace BraneLin
                 listBoxConvertedFile.Items.Add(e.EncodedVideoInfo.EncodedVideoPath);
             
             // Reaching zero shows the completion message once, after the last file. Skipped
-            // missing files were already counted off.
+            // missing files come here too, from ConvertFile.
             if  (totalConvertion == 0)
             {
                 statusStrip1.BeginInvoke(delegateMakeStatusStripVisible, statusStrip1, false);
@@ -848,9 +847,8 @@ namespace BraneLin
         void enc_OnEncodeProgress(object sender, VideoEncoder.EncodeProgressEventArgs e)
         {
             int total = listBoxFileToConvert.Items.Count;
-            // total - (total - totalConvertion) reduces to totalConvertion, the count still
-            // remaining, not the index of the current file.
-            lblStatus.Text = string.Format(lblStatus.AccessibleDescription, total - (total - totalConvertion), total, e.Percentage.ToString()+"%");            
+            // total - totalConvertion files are done, so the current file is the one after them.
+            lblStatus.Text = string.Format(lblStatus.AccessibleDescription, total - totalConvertion + 1, total, e.Percentage.ToString()+"%");            
             progressBarConvertion.Value = (int)e.Percentage;
             progressBarConvertion.ProgressBar.Refresh();
             Cursor.Current = Cursors.WaitCursor;
@@ -892,7 +890,7 @@ namespace BraneLin
             while (listBoxConvertedFile.SelectedItems.Count > 0) 
             {
 
-                listBoxConvertedFile.Items.Remove(listBoxConvertedFile.SelectedItems[listBoxConvertedFile.SelectedItems.Count - 1]);
+                listBoxConvertedFile.Items.RemoveAt(listBoxConvertedFile.SelectedIndices[listBoxConvertedFile.SelectedIndices.Count - 1]);
 
             }
             toolStripButton2.Enabled = listBoxConvertedFile.Items.Count > 0;
@@ -908,7 +906,7 @@ namespace BraneLin
         {            
             while (listBoxFileToConvert.SelectedItems.Count > 0)
             {
-                listBoxFileToConvert.Items.Remove(listBoxFileToConvert.SelectedItems[listBoxFileToConvert.SelectedItems.Count - 1]);
+                listBoxFileToConvert.Items.RemoveAt(listBoxFileToConvert.SelectedIndices[listBoxFileToConvert.SelectedIndices.Count - 1]);
             }
 
             btnRemoveSelectedSourceToConvert.Enabled = listBoxFileToConvert.Items.Count > 0;
