@@ -749,7 +749,7 @@ namespace BraneLin
 
                 fileName = data.comments;
                 //Eliminate Invalid Characters from our file name
-                fileName = Regex.Replace(fileName, "[\\/:*?\"<>|]", " ");
+                fileName = Regex.Replace(fileName, "[\\\\/:*?\"<>|]", " ");
 
                 OUTPUTFILEPATH = folderPath + fileName + "." + extentionFormat;
                 long nStart = 0;

@@ -117,6 +117,12 @@ namespace BraneLin.Tests
                 ListView done = Ui.Get<ListView>(form, "listViewDownloadedList");
                 Assert.Equal(new[] { R.HD480p + flv, R.HD720p + mp4 }, done.Items.Cast<ListViewItem>().Select(i => i.Text + Path.GetFullPath(i.SubItems[5].Text.Replace('\\', '/'))));
                 Assert.Equal(new WebClient().DownloadData(Video("aG7kP2xQm1A", 35)), File.ReadAllBytes(flv));
+
+                // A backslash in the title is no folder: the file is saved in the chosen one.
+                Ui.Call(Search(form, "tribute").Controls[0].Controls["checkBoxSelectedVideo"], "OnClick", EventArgs.Empty);
+                Ui.Get<ToolStripButton>(form, "btnDownloadSelected").PerformClick();
+                Assert.True(Ui.WaitUntil(() => ui.Seen.Count(s => s.Contains(R.DownloadOver)) == 2));
+                Assert.True(File.Exists(Path.Combine(dir, "AC DC Tribute Concert.mp4")));
                 form.Close();
             }
         }
