@@ -31,6 +31,7 @@ namespace BraneLin
         private String singleFileVideoID = "";
         private int downloadedFormat = 4;
         private int totalDownloadInProgress = 0;
+        private Hashtable downloadRowOfWorker = Hashtable.Synchronized(new Hashtable());
         private Boolean isProcessing = false;
         private int defaultSaveFormat = 0;
         private bool cancelConvertion = false;

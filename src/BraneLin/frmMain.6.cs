@@ -635,6 +635,7 @@ namespace BraneLin
                     data.youtubeURI = item.SubItems[1].Text;
                     //Store the rowID of the download progress item so that we can add the completed video on the completed downloaded list...
                     data.videoID = localDownloadAtRowID.ToString();
+                    downloadRowOfWorker[backgroundDownload] = localDownloadAtRowID;
                     backgroundDownload.RunWorkerAsync(data);
                     //we setup the maximum simultanious downloading number here
                     while (!(totalDownloadInProgress < maxSimultaneousDownload))
@@ -802,8 +803,8 @@ namespace BraneLin
                     if (cancelJob)
                     {
                         e.Cancel = true;
-                        // A cancelled download keeps its row index so the completion handler can
-                        // mark that row cancelled.
+                        // The result of cancelled work can't be read, so the completion handler
+                        // takes the row from downloadRowOfWorker to mark it cancelled.
                         e.Result = returnRowID;
                         break;
                     }
@@ -889,9 +890,10 @@ namespace BraneLin
             try
             {
                 string statusCompleted = "";
-                // The row index comes from DoWork's e.Result. The status is written into column 2
-                // of that row.
-                int rowIDtosearch = (int)(e.Result);
+                // The row index is the one stored for this worker when it started, since e.Result
+                // throws for cancelled work. The status is written into column 2 of that row.
+                int rowIDtosearch = (int)downloadRowOfWorker[sender];
+                downloadRowOfWorker.Remove(sender);
 
 
                 if (!(e.Cancelled))

@@ -166,6 +166,7 @@ namespace BraneLin.Tests
                     Assert.True(Ui.WaitUntil(() => ui.SawText(R.DownloadCancelled)));
                     Ui.Pump(1000);
                     Assert.Equal(3, done.Items.Count);
+                    Assert.Equal(R.DownloadCancelled, Row(rows, 3)[2]);
                 });
                 form.Close();
             }
