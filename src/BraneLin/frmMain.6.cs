@@ -628,7 +628,7 @@ namespace BraneLin
 
                     // DoWork decrements this counter on every exit path, including no format and
                     // exceptions. A path without the decrement would hold the throttle forever.
-                    totalDownloadInProgress++;
+                    Interlocked.Increment(ref totalDownloadInProgress);
 
                     YoutubeFields data = new YoutubeFields();
                     data.comments = item.SubItems[0].Text;
@@ -739,7 +739,7 @@ namespace BraneLin
                     {
                         //No format is available for this video
                         e.Cancel = true;
-                        totalDownloadInProgress--;
+                        Interlocked.Decrement(ref totalDownloadInProgress);
                         return;
                     }
                 }
@@ -840,7 +840,7 @@ namespace BraneLin
                 }
 
                 e.Result = returnRowID;
-                totalDownloadInProgress--;                
+                Interlocked.Decrement(ref totalDownloadInProgress);
 
             }
             catch (Exception)
@@ -848,7 +848,7 @@ namespace BraneLin
                 e.Result = returnRowID;
 
                 e.Cancel = true;
-                totalDownloadInProgress--;
+                Interlocked.Decrement(ref totalDownloadInProgress);
             }
             #endregion
         }
