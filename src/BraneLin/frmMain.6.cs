@@ -690,13 +690,14 @@ namespace BraneLin
             string fileName;
             string extentionFormat = "flv";
             string OUTPUTFILEPATH = null;
+            HttpWebResponse webResponse = null;
+            FileStream outFile = null;
 
             try
             {
                 YoutubeFields data = (YoutubeFields)e.Argument;
 
                 HttpWebRequest webRequest;
-                HttpWebResponse webResponse;
                 BackgroundWorker worker = sender as BackgroundWorker;
                 string ytURI = null;
                 string URI = null;
@@ -766,7 +767,6 @@ namespace BraneLin
                     }
                 }
 
-                FileStream outFile;
                 // FileMode.Create truncates any leftover file that the delete above could not
                 // remove.
                 outFile = new FileStream(folderPath + fileName + "." + extentionFormat, FileMode.Create);
@@ -845,6 +845,9 @@ namespace BraneLin
             }
             catch (Exception)
             {
+                // A failed download also hands back its connection and lets go of its file.
+                if (outFile != null) outFile.Close();
+                if (webResponse != null) webResponse.Close();
                 e.Result = returnRowID;
 
                 e.Cancel = true;
