@@ -629,8 +629,9 @@ namespace BraneLin
 
         private void tbKeywords_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // The Enter key in the keywords box starts the search, just like the preview button.
-            if (e.KeyChar == '\r')
+            // The Enter key in the keywords box starts the search, just like the preview button,
+            // and like it does nothing while that button is disabled by a running search.
+            if (e.KeyChar == '\r' && btnSeePreview.Enabled)
             {
                 btnSeePreview_Click(sender, e);
             }

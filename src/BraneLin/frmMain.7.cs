@@ -155,7 +155,7 @@ namespace BraneLin
 
         private void numericUpDownStart_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return)
+            if (e.KeyCode == Keys.Return && btnSeePreview.Enabled)
                 btnSeePreview_Click(sender, e);
         }
 

@@ -79,8 +79,14 @@ namespace BraneLin.Tests
                 Ui.Get<Button>(form, "btnSeePreview").PerformClick();
                 Assert.True(ui.SawText(R.EnterKeywords));
 
-                // Three searches: each must hand its connection back for the next.
-                Assert.Equal(5, Search(form, "guitar").Controls.Count);
+                // Three searches: each must hand its connection back for the next. The first is
+                // started with Enter, and Enter again while it runs does nothing.
+                TextBox words = Ui.Get<TextBox>(form, "tbKeywords");
+                words.Text = "guitar";
+                Ui.Call(words, "OnKeyPress", new KeyPressEventArgs('\r'));
+                Ui.Call(words, "OnKeyPress", new KeyPressEventArgs('\r'));
+                Assert.True(Ui.WaitUntil(() => Ui.Get<Button>(form, "btnSeePreview").Enabled));
+                Assert.Equal(5, Ui.Get<Panel>(form, "previewPanel").Controls.Count);
                 Ui.Get<NumericUpDown>(form, "numericUpDownStart").Value = 2;
                 Assert.Equal("bR4tY8uIo2B", ((PreviewControl)Search(form, "guitar").Controls[0]).videoID);
                 Ui.Get<NumericUpDown>(form, "numericUpDownStart").Value = 1;
