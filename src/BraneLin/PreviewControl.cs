@@ -261,6 +261,9 @@ namespace BraneLin
         private void addToDownloadListToolStripMenuItem_Click(object sender, EventArgs e)
         {
             checkBoxSelectedVideo.Checked = true;
+            // Setting Checked from code raises no Click, so the shared count is raised by hand
+            // here, as the remove item lowers it.
+            mutliFileDownloaderController.totalCheckedFile++;
             addFileToDownloadLIst(sender, e);
         }
 

@@ -201,6 +201,14 @@ namespace BraneLin.Tests
                 Ui.Pump(300);
                 Assert.Equal(4, ui.Seen.Count(s => s.StartsWith("dlgProgramFeatureOptions|")));
                 Assert.Empty(Directory.GetFiles(dir));
+
+                // A tile ticked and unticked by its menu leaves the count as it was: a sixth tick is refused.
+                PreviewControl[] tiles = panel.Controls.Cast<PreviewControl>().ToArray();
+                tiles[0].addToDownloadListToolStripMenuItem.PerformClick();
+                Ui.Get<ToolStripMenuItem>(tiles[0], "removeFromDownloadListToolStripMenuItem").PerformClick();
+                foreach (PreviewControl tile in tiles.Skip(1).Take(6))
+                    Ui.Call(tile.checkBoxSelectedVideo, "OnClick", EventArgs.Empty);
+                Assert.Equal(new[] { true, true, true, true, true, false }, tiles.Skip(1).Take(6).Select(t => t.checkBoxSelectedVideo.Checked));
                 form.Close();
             }
         }
