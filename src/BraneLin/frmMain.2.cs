@@ -662,8 +662,13 @@ namespace BraneLin
             {
                 YoutubeProvider provider = new YoutubeProvider();
                 String content = provider.getContent(txtSingleVideoURL.Text.Trim());
-                // On empty or null content the method returns without touching the controls.
-                if (content == string.Empty || content == null || content == "WebClient client = new WebClient();") return;
+                // On empty or null content the method returns with only the lookup controls enabled
+                // again, so another address can be tried.
+                if (content == string.Empty || content == null || content == "WebClient client = new WebClient();")
+                {
+                    this.Invoke(new MethodInvoker(delegate { btnGetSingleVideoInfo.Enabled = txtSingleVideoURL.Enabled = btnPasteSinbleURL.Enabled = true; }));
+                    return;
+                }
 
                 provider.getVideoFormat(ref content);
 
