@@ -299,8 +299,9 @@ namespace BraneLin
 
             while (obj.isProcessing)
             {
+                // The picture box is loaded on the UI thread that owns it.
                 if (!string.IsNullOrEmpty(obj.currentlyDownloadingURI))
-                    pbCurrentFile.Load(obj.currentlyDownloadingURI);
+                    pbCurrentFile.Invoke(new MethodInvoker(delegate { pbCurrentFile.Load(obj.currentlyDownloadingURI); }));
 
                 Thread.Sleep(5000);
             }
