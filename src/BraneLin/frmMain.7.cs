@@ -119,9 +119,11 @@ namespace BraneLin
                         break;
                     }
                 }
-                // Column 1 holds the URL. A null id from an invalid URL is still passed on to the
-                // player.
+                // Column 1 holds the URL. An invalid URL gives a null id after its warning, and then
+                // no player opens.
                 videoID = getVideoIDFromURL(listViewFileToDownload.SelectedItems[0].SubItems[1].Text);
+                if (videoID == null)
+                    return;
             }
             catch
             {
