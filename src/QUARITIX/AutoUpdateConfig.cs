@@ -122,7 +122,12 @@ namespace QUARITIX
                 stream = response.GetResponseStream();
 
                 //load XML
-                doc.Load(stream);
+                // Closing the response, even when the XML is bad, hands its connection back for
+                // the next check.
+                using (response)
+                {
+                    doc.Load(stream);
+                }
 
                 //Get available version.
                 XmlNode versiongelem = doc.SelectSingleNode("//AvailableVersion");
