@@ -406,8 +406,8 @@ namespace BraneLin
         }        
 
         /// <summary>
-        /// Runs on the preview thread. The start offset and save format are read through Invoke so
-        /// those controls are accessed on the UI thread.
+        /// Runs on the preview thread. The start offset, save format, result count and keywords are
+        /// read through Invoke so those controls are accessed on the UI thread.
         /// </summary>
         private void loadPreview()
         {
@@ -416,10 +416,12 @@ namespace BraneLin
                 int videoOffSet = (int)this.Invoke(new getDefaultSaveFormatDelegate(this.getStartSearch));
                 int defaultSaveFormat = (int)this.Invoke(new getDefaultSaveFormatDelegate(this.getDefaultSaveFormat));
                 // An empty max-results box means 999 results are requested.
-                int maxResult = string.IsNullOrEmpty(tbMaxResults.Text)?999:Convert.ToInt32(tbMaxResults.Text);
+                string maxResults = (string)this.Invoke(new Func<string>(delegate { return tbMaxResults.Text; }));
+                int maxResult = string.IsNullOrEmpty(maxResults)?999:Convert.ToInt32(maxResults);
+                string keywords = (string)this.Invoke(new Func<string>(delegate { return tbKeywords.Text; }));
                 // Passing false and an empty folder asks the provider to search only, without
                 // downloading.
-                obj.SearchnDownloadVideos(tbKeywords.Text, maxResult, string.Empty, false, defaultSaveFormat, videoOffSet);
+                obj.SearchnDownloadVideos(keywords, maxResult, string.Empty, false, defaultSaveFormat, videoOffSet);
                 this.BeginInvoke(this.delegateloadPreview, new object[] { obj.GetProviderEntries() });
             }
             catch (Exception e)
