@@ -315,6 +315,8 @@ namespace BraneLin
         {
             try
             {
+                // Disposing a tile also takes it out of the panel and frees its windows.
+                while (previewPanel.Controls.Count > 0) previewPanel.Controls[0].Dispose();
                 previewPanel.Controls.Clear();
                 int controlIndex = 0;
                 int videoOffSet = (int)numericUpDownStart.Value;
@@ -452,6 +454,7 @@ namespace BraneLin
             btnDownloadSelected.Enabled = false;
             btnDownloadAll.Enabled = false;
 
+            while (previewPanel.Controls.Count > 0) previewPanel.Controls[0].Dispose();
             previewPanel.Controls.Clear();
             // A new search starts with no checked files in the batch controller.
             mutliFileDownloaderController.totalCheckedFile = 0;
