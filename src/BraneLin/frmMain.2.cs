@@ -31,6 +31,7 @@ namespace BraneLin
         private String singleFileVideoID = "";
         private int downloadedFormat = 4;
         private int totalDownloadInProgress = 0;
+        private Hashtable downloadRowOfWorker = Hashtable.Synchronized(new Hashtable());
         private Boolean isProcessing = false;
         private int defaultSaveFormat = 0;
         private bool cancelConvertion = false;
@@ -298,8 +299,9 @@ namespace BraneLin
 
             while (obj.isProcessing)
             {
+                // The picture box is loaded on the UI thread that owns it.
                 if (!string.IsNullOrEmpty(obj.currentlyDownloadingURI))
-                    pbCurrentFile.Load(obj.currentlyDownloadingURI);
+                    pbCurrentFile.Invoke(new MethodInvoker(delegate { pbCurrentFile.Load(obj.currentlyDownloadingURI); }));
 
                 Thread.Sleep(5000);
             }
@@ -313,6 +315,8 @@ namespace BraneLin
         {
             try
             {
+                // Disposing a tile also takes it out of the panel and frees its windows.
+                while (previewPanel.Controls.Count > 0) previewPanel.Controls[0].Dispose();
                 previewPanel.Controls.Clear();
                 int controlIndex = 0;
                 int videoOffSet = (int)numericUpDownStart.Value;
@@ -404,8 +408,8 @@ namespace BraneLin
         }        
 
         /// <summary>
-        /// Runs on the preview thread. The start offset and save format are read through Invoke so
-        /// those controls are accessed on the UI thread.
+        /// Runs on the preview thread. The start offset, save format, result count and keywords are
+        /// read through Invoke so those controls are accessed on the UI thread.
         /// </summary>
         private void loadPreview()
         {
@@ -414,10 +418,12 @@ namespace BraneLin
                 int videoOffSet = (int)this.Invoke(new getDefaultSaveFormatDelegate(this.getStartSearch));
                 int defaultSaveFormat = (int)this.Invoke(new getDefaultSaveFormatDelegate(this.getDefaultSaveFormat));
                 // An empty max-results box means 999 results are requested.
-                int maxResult = string.IsNullOrEmpty(tbMaxResults.Text)?999:Convert.ToInt32(tbMaxResults.Text);
+                string maxResults = (string)this.Invoke(new Func<string>(delegate { return tbMaxResults.Text; }));
+                int maxResult = string.IsNullOrEmpty(maxResults)?999:Convert.ToInt32(maxResults);
+                string keywords = (string)this.Invoke(new Func<string>(delegate { return tbKeywords.Text; }));
                 // Passing false and an empty folder asks the provider to search only, without
                 // downloading.
-                obj.SearchnDownloadVideos(tbKeywords.Text, maxResult, string.Empty, false, defaultSaveFormat, videoOffSet);
+                obj.SearchnDownloadVideos(keywords, maxResult, string.Empty, false, defaultSaveFormat, videoOffSet);
                 this.BeginInvoke(this.delegateloadPreview, new object[] { obj.GetProviderEntries() });
             }
             catch (Exception e)
@@ -448,6 +454,7 @@ namespace BraneLin
             btnDownloadSelected.Enabled = false;
             btnDownloadAll.Enabled = false;
 
+            while (previewPanel.Controls.Count > 0) previewPanel.Controls[0].Dispose();
             previewPanel.Controls.Clear();
             // A new search starts with no checked files in the batch controller.
             mutliFileDownloaderController.totalCheckedFile = 0;
@@ -628,8 +635,9 @@ namespace BraneLin
 
         private void tbKeywords_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // The Enter key in the keywords box starts the search, just like the preview button.
-            if (e.KeyChar == '\r')
+            // The Enter key in the keywords box starts the search, just like the preview button,
+            // and like it does nothing while that button is disabled by a running search.
+            if (e.KeyChar == '\r' && btnSeePreview.Enabled)
             {
                 btnSeePreview_Click(sender, e);
             }
@@ -660,8 +668,13 @@ namespace BraneLin
             {
                 YoutubeProvider provider = new YoutubeProvider();
                 String content = provider.getContent(txtSingleVideoURL.Text.Trim());
-                // On empty or null content the method returns without touching the controls.
-                if (content == string.Empty || content == null || content == "WebClient client = new WebClient();") return;
+                // On empty or null content the method returns with only the lookup controls enabled
+                // again, so another address can be tried.
+                if (content == string.Empty || content == null || content == "WebClient client = new WebClient();")
+                {
+                    this.Invoke(new MethodInvoker(delegate { btnGetSingleVideoInfo.Enabled = txtSingleVideoURL.Enabled = btnPasteSinbleURL.Enabled = true; }));
+                    return;
+                }
 
                 provider.getVideoFormat(ref content);
 

@@ -628,13 +628,14 @@ namespace BraneLin
 
                     // DoWork decrements this counter on every exit path, including no format and
                     // exceptions. A path without the decrement would hold the throttle forever.
-                    totalDownloadInProgress++;
+                    Interlocked.Increment(ref totalDownloadInProgress);
 
                     YoutubeFields data = new YoutubeFields();
                     data.comments = item.SubItems[0].Text;
                     data.youtubeURI = item.SubItems[1].Text;
                     //Store the rowID of the download progress item so that we can add the completed video on the completed downloaded list...
                     data.videoID = localDownloadAtRowID.ToString();
+                    downloadRowOfWorker[backgroundDownload] = localDownloadAtRowID;
                     backgroundDownload.RunWorkerAsync(data);
                     //we setup the maximum simultanious downloading number here
                     while (!(totalDownloadInProgress < maxSimultaneousDownload))
@@ -689,13 +690,14 @@ namespace BraneLin
             string fileName;
             string extentionFormat = "flv";
             string OUTPUTFILEPATH = null;
+            HttpWebResponse webResponse = null;
+            FileStream outFile = null;
 
             try
             {
                 YoutubeFields data = (YoutubeFields)e.Argument;
 
                 HttpWebRequest webRequest;
-                HttpWebResponse webResponse;
                 BackgroundWorker worker = sender as BackgroundWorker;
                 string ytURI = null;
                 string URI = null;
@@ -738,7 +740,7 @@ namespace BraneLin
                     {
                         //No format is available for this video
                         e.Cancel = true;
-                        totalDownloadInProgress--;
+                        Interlocked.Decrement(ref totalDownloadInProgress);
                         return;
                     }
                 }
@@ -749,7 +751,7 @@ namespace BraneLin
 
                 fileName = data.comments;
                 //Eliminate Invalid Characters from our file name
-                fileName = Regex.Replace(fileName, "[\\/:*?\"<>|]", " ");
+                fileName = Regex.Replace(fileName, "[\\\\/:*?\"<>|]", " ");
 
                 OUTPUTFILEPATH = folderPath + fileName + "." + extentionFormat;
                 long nStart = 0;
@@ -765,7 +767,6 @@ namespace BraneLin
                     }
                 }
 
-                FileStream outFile;
                 // FileMode.Create truncates any leftover file that the delete above could not
                 // remove.
                 outFile = new FileStream(folderPath + fileName + "." + extentionFormat, FileMode.Create);
@@ -802,8 +803,8 @@ namespace BraneLin
                     if (cancelJob)
                     {
                         e.Cancel = true;
-                        // A cancelled download keeps its row index so the completion handler can
-                        // mark that row cancelled.
+                        // The result of cancelled work can't be read, so the completion handler
+                        // takes the row from downloadRowOfWorker to mark it cancelled.
                         e.Result = returnRowID;
                         break;
                     }
@@ -839,15 +840,18 @@ namespace BraneLin
                 }
 
                 e.Result = returnRowID;
-                totalDownloadInProgress--;                
+                Interlocked.Decrement(ref totalDownloadInProgress);
 
             }
             catch (Exception)
             {
+                // A failed download also hands back its connection and lets go of its file.
+                if (outFile != null) outFile.Close();
+                if (webResponse != null) webResponse.Close();
                 e.Result = returnRowID;
 
                 e.Cancel = true;
-                totalDownloadInProgress--;
+                Interlocked.Decrement(ref totalDownloadInProgress);
             }
             #endregion
         }
@@ -889,9 +893,10 @@ namespace BraneLin
             try
             {
                 string statusCompleted = "";
-                // The row index comes from DoWork's e.Result. The status is written into column 2
-                // of that row.
-                int rowIDtosearch = (int)(e.Result);
+                // The row index is the one stored for this worker when it started, since e.Result
+                // throws for cancelled work. The status is written into column 2 of that row.
+                int rowIDtosearch = (int)downloadRowOfWorker[sender];
+                downloadRowOfWorker.Remove(sender);
 
 
                 if (!(e.Cancelled))

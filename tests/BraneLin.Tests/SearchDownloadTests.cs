@@ -79,8 +79,14 @@ namespace BraneLin.Tests
                 Ui.Get<Button>(form, "btnSeePreview").PerformClick();
                 Assert.True(ui.SawText(R.EnterKeywords));
 
-                // Three searches: each must hand its connection back for the next.
-                Assert.Equal(5, Search(form, "guitar").Controls.Count);
+                // Three searches: each must hand its connection back for the next. The first is
+                // started with Enter, and Enter again while it runs does nothing.
+                TextBox words = Ui.Get<TextBox>(form, "tbKeywords");
+                words.Text = "guitar";
+                Ui.Call(words, "OnKeyPress", new KeyPressEventArgs('\r'));
+                Ui.Call(words, "OnKeyPress", new KeyPressEventArgs('\r'));
+                Assert.True(Ui.WaitUntil(() => Ui.Get<Button>(form, "btnSeePreview").Enabled));
+                Assert.Equal(5, Ui.Get<Panel>(form, "previewPanel").Controls.Count);
                 Ui.Get<NumericUpDown>(form, "numericUpDownStart").Value = 2;
                 Assert.Equal("bR4tY8uIo2B", ((PreviewControl)Search(form, "guitar").Controls[0]).videoID);
                 Ui.Get<NumericUpDown>(form, "numericUpDownStart").Value = 1;
@@ -117,6 +123,12 @@ namespace BraneLin.Tests
                 ListView done = Ui.Get<ListView>(form, "listViewDownloadedList");
                 Assert.Equal(new[] { R.HD480p + flv, R.HD720p + mp4 }, done.Items.Cast<ListViewItem>().Select(i => i.Text + Path.GetFullPath(i.SubItems[5].Text.Replace('\\', '/'))));
                 Assert.Equal(new WebClient().DownloadData(Video("aG7kP2xQm1A", 35)), File.ReadAllBytes(flv));
+
+                // A backslash in the title is no folder: the file is saved in the chosen one.
+                Ui.Call(Search(form, "tribute").Controls[0].Controls["checkBoxSelectedVideo"], "OnClick", EventArgs.Empty);
+                Ui.Get<ToolStripButton>(form, "btnDownloadSelected").PerformClick();
+                Assert.True(Ui.WaitUntil(() => ui.Seen.Count(s => s.Contains(R.DownloadOver)) == 2));
+                Assert.True(File.Exists(Path.Combine(dir, "AC DC Tribute Concert.mp4")));
                 form.Close();
             }
         }
@@ -160,6 +172,7 @@ namespace BraneLin.Tests
                     Assert.True(Ui.WaitUntil(() => ui.SawText(R.DownloadCancelled)));
                     Ui.Pump(1000);
                     Assert.Equal(3, done.Items.Count);
+                    Assert.Equal(R.DownloadCancelled, Row(rows, 3)[2]);
                 });
                 form.Close();
             }
@@ -188,6 +201,14 @@ namespace BraneLin.Tests
                 Ui.Pump(300);
                 Assert.Equal(4, ui.Seen.Count(s => s.StartsWith("dlgProgramFeatureOptions|")));
                 Assert.Empty(Directory.GetFiles(dir));
+
+                // A tile ticked and unticked by its menu leaves the count as it was: a sixth tick is refused.
+                PreviewControl[] tiles = panel.Controls.Cast<PreviewControl>().ToArray();
+                tiles[0].addToDownloadListToolStripMenuItem.PerformClick();
+                Ui.Get<ToolStripMenuItem>(tiles[0], "removeFromDownloadListToolStripMenuItem").PerformClick();
+                foreach (PreviewControl tile in tiles.Skip(1).Take(6))
+                    Ui.Call(tile.checkBoxSelectedVideo, "OnClick", EventArgs.Empty);
+                Assert.Equal(new[] { true, true, true, true, true, false }, tiles.Skip(1).Take(6).Select(t => t.checkBoxSelectedVideo.Checked));
                 form.Close();
             }
         }
