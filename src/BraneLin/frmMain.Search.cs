@@ -143,7 +143,7 @@ namespace BraneLin
             this.delegateloadPreview = new frmMain.loadPreviewDelegate(this.LoadPage);
             // The threads are only created here, not started. They are started later by the button
             // handlers.
-            this.obj = (IVideoSearch)ProviderHelper.CreateProvider("SearchProviders.YoutubeProvider");
+            this.searchProvider = (IVideoSearch)ProviderHelper.CreateProvider("SearchProviders.YoutubeProvider");
             this.workerThread = new Thread(new ParameterizedThreadStart(this.goDownload));
             // The download worker runs in a single-threaded apartment.
             this.workerThread.SetApartmentState(ApartmentState.STA);
@@ -250,13 +250,13 @@ namespace BraneLin
         {
             try
             {                
-                while (obj.isProcessing == false) { }
+                while (searchProvider.isProcessing == false) { }
                 
-                while (obj.isProcessing)
+                while (searchProvider.isProcessing)
                 {
                     #region Update Download Monitor
-                    int CurrentPercentage = obj.getCurrentPercentage();                    
-                    int OverallPercentage = obj.getOverallPercentage();
+                    int CurrentPercentage = searchProvider.getCurrentPercentage();                    
+                    int OverallPercentage = searchProvider.getOverallPercentage();
 
                     //Update Current Download
                     pbarCurrentStatus.BeginInvoke(this.delegatePbarUpdate, new object[] { pbarCurrentStatus, CurrentPercentage });
@@ -271,12 +271,12 @@ namespace BraneLin
                     // The finished file is added with a synchronous Invoke, so the flag is reset
                     // only after the file is in the list. This keeps one completion from being
                     // reported twice.
-                    if (obj.downloadCompletedForCurrentFile)
+                    if (searchProvider.downloadCompletedForCurrentFile)
                     {
                         addDowloadedFileToListDelegate calladdDowloadedFileToList = new addDowloadedFileToListDelegate(addDowloadedFileToList);
-                        this.Invoke(calladdDowloadedFileToList, new object[] { obj.VideoFormats, obj.savedFileFullPath});
+                        this.Invoke(calladdDowloadedFileToList, new object[] { searchProvider.VideoFormats, searchProvider.savedFileFullPath});
 
-                        obj.downloadCompletedForCurrentFile = false;
+                        searchProvider.downloadCompletedForCurrentFile = false;
                     }            
                     #endregion      
 
@@ -295,13 +295,13 @@ namespace BraneLin
         /// </summary>
         private void showCurrentPicture()
         {
-            while (obj.isProcessing == false) { }
+            while (searchProvider.isProcessing == false) { }
 
-            while (obj.isProcessing)
+            while (searchProvider.isProcessing)
             {
                 // The picture box is loaded on the UI thread that owns it.
-                if (!string.IsNullOrEmpty(obj.currentlyDownloadingURI))
-                    pbCurrentFile.Invoke(new MethodInvoker(delegate { pbCurrentFile.Load(obj.currentlyDownloadingURI); }));
+                if (!string.IsNullOrEmpty(searchProvider.currentlyDownloadingURI))
+                    pbCurrentFile.Invoke(new MethodInvoker(delegate { pbCurrentFile.Load(searchProvider.currentlyDownloadingURI); }));
 
                 Thread.Sleep(5000);
             }
@@ -388,14 +388,14 @@ namespace BraneLin
             {
                 // The IndexOf check keeps an entry from being added twice when its checkbox raises
                 // CheckedChanged again.
-                if (selectedYoutubeEntries.IndexOf(obj.GetProviderEntries()[index]) == -1)
+                if (selectedYoutubeEntries.IndexOf(searchProvider.GetProviderEntries()[index]) == -1)
                 {
-                    selectedYoutubeEntries.Add(obj.GetProviderEntries()[index]);                    
+                    selectedYoutubeEntries.Add(searchProvider.GetProviderEntries()[index]);                    
                 }                
             }
             else
             {
-                selectedYoutubeEntries.Remove(obj.GetProviderEntries()[index]);
+                selectedYoutubeEntries.Remove(searchProvider.GetProviderEntries()[index]);
             }
 
             // Download Selected is enabled exactly when at least one entry is selected.
@@ -423,8 +423,8 @@ namespace BraneLin
                 string keywords = (string)this.Invoke(new Func<string>(delegate { return tbKeywords.Text; }));
                 // Passing false and an empty folder asks the provider to search only, without
                 // downloading.
-                obj.SearchnDownloadVideos(keywords, maxResult, string.Empty, false, defaultSaveFormat, videoOffSet);
-                this.BeginInvoke(this.delegateloadPreview, new object[] { obj.GetProviderEntries() });
+                searchProvider.SearchnDownloadVideos(keywords, maxResult, string.Empty, false, defaultSaveFormat, videoOffSet);
+                this.BeginInvoke(this.delegateloadPreview, new object[] { searchProvider.GetProviderEntries() });
             }
             catch (Exception e)
             {
@@ -494,10 +494,10 @@ namespace BraneLin
                 if (((ArrayList)SelectedEntries).Count > 0)
                 {
                     ArrayList as1 = (ArrayList)SelectedEntries;
-                    this.obj.SearchnDownloadVideos(ref as1, this.folderPath, defaultSaveFormat, this.mySetting.ThreadMaxDownload);
+                    this.searchProvider.SearchnDownloadVideos(ref as1, this.folderPath, defaultSaveFormat, this.mySetting.ThreadMaxDownload);
                 }
                 else
-                    this.obj.SearchnDownloadVideos(keywords, maxVideo, this.folderPath, true, defaultSaveFormat, videoOffSet);
+                    this.searchProvider.SearchnDownloadVideos(keywords, maxVideo, this.folderPath, true, defaultSaveFormat, videoOffSet);
                                 
 
                 this.toolBarButtonUpdate(this.btnDownloadAll, true);
@@ -584,9 +584,9 @@ namespace BraneLin
 
             // Setting isProcessing to false on the provider is the stop signal. The monitor and
             // picture loops end when they next check it.
-            if (obj.isProcessing)
+            if (searchProvider.isProcessing)
             {
-                obj.isProcessing = false;
+                searchProvider.isProcessing = false;
                 // Joining waits for the preview thread to finish before the buttons and progress
                 // display are reset.
                 if (previewThread.IsAlive)

@@ -304,13 +304,13 @@ namespace BraneLin
                 // Busy-waits without sleeping until the worker sets isProcessing. Then it polls
                 // every 100 ms while the worker runs, and posts updates through BeginInvoke so
                 // this thread never blocks on the UI.
-                while (obj.isProcessing == false)
+                while (searchProvider.isProcessing == false)
                 {
                     //wait until flag is ypdated
                 }
-                while(obj.isProcessing == true)
+                while(searchProvider.isProcessing == true)
                 {
-                    int perc = obj.getCurrentPercentage();
+                    int perc = searchProvider.getCurrentPercentage();
                     pbarCurrentStatus.BeginInvoke(delegatePbarUpdate, new object[] { progressBarSingleDownload, perc });
                     labelSinleFileDownloadPercent.BeginInvoke(delegateStatusUpdate, new object[] { labelSinleFileDownloadPercent, perc + "% Completed" });
 
@@ -673,7 +673,7 @@ namespace BraneLin
         }
 
         //event for youtube downlaod method clas
-        private void obj_DownloadCompletedforCurrentFile(object sender, EventArgs e)
+        private void searchProvider_DownloadCompletedforCurrentFile(object sender, EventArgs e)
         {
           
         }

@@ -264,7 +264,7 @@ namespace BraneLin
         /// The search provider is held through the IVideoSearch interface, so any provider that
         /// implements it can be assigned here.
         /// </summary>
-        private IVideoSearch obj;
+        private IVideoSearch searchProvider;
         private string folderPath;
 
 
