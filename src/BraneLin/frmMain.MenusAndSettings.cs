@@ -518,7 +518,7 @@ namespace BraneLin
         /// including null, checks English. An index or value out of range throws, and the controls
         /// after it are left unset.
         /// </summary>
-        private void LoadSettingPart2()
+        private void ApplySettingsToControls()
         {
             try
             {
@@ -566,7 +566,7 @@ namespace BraneLin
         /// The settings file lives one folder above UserAppDataPath, so it is shared across the
         /// version folders. A file that is missing, broken or deserializes to null gives default settings.
         /// </summary>
-        private void LoadSettingsPart1()
+        private void ReadSettingsFile()
         {
             try
             {
@@ -603,10 +603,10 @@ namespace BraneLin
         {
             try
             {
-                LoadSettingsPart1();
-                // Part 2 still runs after part 1 has failed and shown its error, so it works from
-                // whatever mySetting then holds.
-                LoadSettingPart2();
+                ReadSettingsFile();
+                // The controls are still filled after reading the file has failed and shown its
+                // error, so they get whatever mySetting then holds.
+                ApplySettingsToControls();
             }
             catch (Exception loadException)
             {
@@ -693,7 +693,7 @@ namespace BraneLin
 
 
 
-                // This must match the path in LoadSettingsPart1. StreamWriter overwrites the file,
+                // This must match the path in ReadSettingsFile. StreamWriter overwrites the file,
                 // and if Serialize throws the writer stays open.
                 string myPath = Application.UserAppDataPath + "\\..\\" + Settings.Default.TheSettings;
                 XmlSerializer mySerializer = new XmlSerializer(typeof(AppSettings));

@@ -61,7 +61,7 @@ namespace BraneLin
         public frmMain()
         {
             //Load Settign Here -- before initialize component                        
-            LoadSettingsPart1();
+            ReadSettingsFile();
             
             // When no language has been saved, the current culture decides it: a culture name
             // containing "fr" or "es" picks French or Spanish. Anything else falls through to
