@@ -429,11 +429,9 @@ namespace BraneLin
             catch (Exception e)
             {
                 MessageBox.Show(e.Message);
-                System.Windows.Forms.GroupBox g = grpboxPreview;
-                System.Windows.Forms.Button b = btnSeePreview;
 
-                g.BeginInvoke(this.delegateGroupBoxUpdate, new object[] { grpboxPreview, Properties.Resources.PreviewLoadedNoParameters });
-                b.BeginInvoke(this.delegateEnableButton, new object[] { b, true });
+                grpboxPreview.BeginInvoke(this.delegateGroupBoxUpdate, new object[] { grpboxPreview, Properties.Resources.PreviewLoadedNoParameters });
+                btnSeePreview.BeginInvoke(this.delegateEnableButton, new object[] { btnSeePreview, true });
                 toolBarButtonUpdate(btnDownloadAll, true);
                 toolBarButtonUpdate(btnDownloadSelected, false);
 
@@ -493,8 +491,8 @@ namespace BraneLin
 
                 if (((ArrayList)SelectedEntries).Count > 0)
                 {
-                    ArrayList as1 = (ArrayList)SelectedEntries;
-                    this.searchProvider.SearchnDownloadVideos(ref as1, this.folderPath, defaultSaveFormat, this.mySetting.ThreadMaxDownload);
+                    ArrayList entriesToDownload = (ArrayList)SelectedEntries;
+                    this.searchProvider.SearchnDownloadVideos(ref entriesToDownload, this.folderPath, defaultSaveFormat, this.mySetting.ThreadMaxDownload);
                 }
                 else
                     this.searchProvider.SearchnDownloadVideos(keywords, maxVideo, this.folderPath, true, defaultSaveFormat, videoOffSet);
@@ -651,9 +649,8 @@ namespace BraneLin
             txtSingleVideoURL.Enabled = false;
             btnPasteSinbleURL.Enabled = false;
             
-            string u = txtSingleVideoURL.Text;
-            YoutubeProvider v = new YoutubeProvider();
-            singleFileVideoID = v.getVideoID(u);            
+            YoutubeProvider provider = new YoutubeProvider();
+            singleFileVideoID = provider.getVideoID(txtSingleVideoURL.Text);            
 
             // Any earlier info lookup is aborted before a new one starts, so only one lookup fills
             // the single-file controls.
@@ -702,9 +699,7 @@ namespace BraneLin
         /// </summary>
         private void setControl(string[,] videoFormats)
         {
-            singleDownloadVideoURLs = new String[9, 4];
-            // The array just allocated is replaced at once, so singleDownloadVideoURLs refers to
-            // the provider's own table.
+            // singleDownloadVideoURLs refers to the provider's own table.
             singleDownloadVideoURLs = videoFormats;
 
             //get the file title
@@ -861,9 +856,6 @@ namespace BraneLin
                 int startIndex = colenIndex + 3;
                 string strID = txtSingleVideoURL.Text.Substring(startIndex, 11);
                 string url = "http://img.youtube.com/vi/" + strID + "/default.jpg";
-                string url0 = "http://img.youtube.com/vi/" + strID + "/0.jpg";
-                string url1 = "http://img.youtube.com/vi/" + strID + "/1.jpg";
-                string url3 = "http://img.youtube.com/vi/" + strID + "/3.jpg";
 
                 pictureBoxSingleVideo.Load(url);
                 Cursor.Current = Cursors.Default;
