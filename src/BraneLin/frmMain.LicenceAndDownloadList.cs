@@ -710,14 +710,14 @@ namespace BraneLin
                 e.Result = returnRowID;
                 int DEFAULT_OUTPUT_QUALITY = -1;
                 int maxFormatTable = 8;
-                string temp_VideoLink = Properties.Resources.NotAvailable;
+                string notAvailableText = Properties.Resources.NotAvailable;
 
 
                 // For each format row, column 1 is the download URL, column 2 is compared against
                 // the NotAvailable text, and column 0 is later passed to getFileFormat for the
                 // quality labels. The user's default format is used when it is present.
                 if (reqObject.videoFormats[defaultSaveFormat, 1] != null
-                    && reqObject.videoFormats[defaultSaveFormat, 2] != temp_VideoLink)
+                    && reqObject.videoFormats[defaultSaveFormat, 2] != notAvailableText)
                 {
                     DEFAULT_OUTPUT_QUALITY = defaultSaveFormat;
                 }
@@ -727,7 +727,7 @@ namespace BraneLin
                     for (int format = 0; format <= maxFormatTable; format++)
                     {
                         if (reqObject.videoFormats[format, 1] != null
-                                && reqObject.videoFormats[format, 2] != temp_VideoLink)
+                                && reqObject.videoFormats[format, 2] != notAvailableText)
                         {
                             DEFAULT_OUTPUT_QUALITY = format;
                             break;
