@@ -39,9 +39,9 @@ namespace BraneLin
             {
                 // Undo and Redo both follow CanUndo, since a TextBox keeps only one level of undo
                 // and the same action toggles it back.
-                bool _dispState = txtDefaultDownloadFolder.CanUndo;
-                undoToolStripMenuItem.Enabled = _dispState;
-                redoToolStripMenuItem.Enabled = _dispState;
+                bool canUndo = txtDefaultDownloadFolder.CanUndo;
+                undoToolStripMenuItem.Enabled = canUndo;
+                redoToolStripMenuItem.Enabled = canUndo;
                 copyToolStripMenuItem.Enabled = txtDefaultDownloadFolder.SelectedText.Trim().Length > 0;
                 cutToolStripMenuItem.Enabled = txtDefaultDownloadFolder.SelectedText.Trim().Length > 0;
                 // Clipboard access needs an STA thread. This handler runs on the UI thread, so the
@@ -106,9 +106,9 @@ namespace BraneLin
         {
             if (textBox.Focused)
             {
-                bool _dispState = textBox.CanUndo;
-                undoToolStripMenuItem.Enabled = _dispState;
-                redoToolStripMenuItem.Enabled = _dispState;
+                bool canUndo = textBox.CanUndo;
+                undoToolStripMenuItem.Enabled = canUndo;
+                redoToolStripMenuItem.Enabled = canUndo;
                 copyToolStripMenuItem.Enabled = textBox.SelectedText.Trim().Length > 0;
                 cutToolStripMenuItem.Enabled = textBox.SelectedText.Trim().Length > 0;
                 pasteToolStripMenuItem.Enabled = Clipboard.ContainsText();
@@ -180,7 +180,6 @@ namespace BraneLin
                         // The entered parameters are stored in the field so the dialog opens with
                         // them next time.
                         theCustomParameter = customConvetionPrameters = manualForm.getParameters ;
-                        customConvetionPrameters = theCustomParameter;
                     }
                     else
                         return;
@@ -899,7 +898,7 @@ namespace BraneLin
 
         }
         /// <summary>
-        /// Uses the same remove-first-selected loop as the converted list. Afterwards the source
+        /// Uses the same remove-last-selected loop as the converted list. Afterwards the source
         /// buttons and Convert are disabled once the list is empty.
         /// </summary>
         private void removeItemsFromListToConvert() 

@@ -12,7 +12,6 @@ using System.Collections.Generic;
 using BraneLin.Properties;
 using System.Xml;
 using System.Management;
-using System.ComponentModel;
 using QUARITIX;
 using Microsoft.Win32;
 
@@ -281,7 +280,7 @@ namespace BraneLin
             {
                 FileInfo fileIfo = new FileInfo(fileName);
                 // Length is divided by 10000 as a long before the cast, so the fraction is lost
-                // first, and Decimal.Round only acts on a whole number. Line 255 then divides by
+                // first, and Decimal.Round only acts on a whole number. The next line then divides by
                 // 100, so the size is shown in units of 1,000,000 bytes with two decimals. For
                 // example, 15,734,567 bytes gives 1573 and then 15.73.
                 decimal size =Decimal.Round( (decimal)(fileIfo.Length / 10000), 2);
