@@ -227,8 +227,8 @@ namespace BraneLin
         private void pictureBox_DoubleClick(object sender, EventArgs e)
         {
             // Each double-click opens a separate non-modal player owned by this control.
-            dlgVideoPlayer f4 = new dlgVideoPlayer(videoID,false);
-            f4.Show(this);
+            dlgVideoPlayer player = new dlgVideoPlayer(videoID,false);
+            player.Show(this);
         }
 
         private void PreviewControl_MouseHover(object sender, EventArgs e)
