@@ -41,7 +41,7 @@ namespace BraneLin
             xbAudioChannelPreset.Text           = Properties.Resources.NotSet;
 
             // Fills the parameters box before the user changes anything.
-            txtParametersValue.Text = getVideoSizeValue();
+            txtParametersValue.Text = getParametersValue();
         }
 
         private void cbSizePreset_SelectedIndexChanged(object sender, EventArgs e)
@@ -63,7 +63,7 @@ namespace BraneLin
             else if (cbSizePreset.SelectedIndex == 0)
                 txtVideoSizeValue.Text = "";
 
-            txtParametersValue.Text = getVideoSizeValue();
+            txtParametersValue.Text = getParametersValue();
         }
 
         private void cbAspectRatioPreset_SelectedIndexChanged(object sender, EventArgs e)
@@ -88,7 +88,7 @@ namespace BraneLin
                     break;
             }
 
-            txtParametersValue.Text = getVideoSizeValue();
+            txtParametersValue.Text = getParametersValue();
         }
 
         private void cbFrameRatePreset_SelectedIndexChanged(object sender, EventArgs e)
@@ -140,7 +140,7 @@ namespace BraneLin
                     break;
             }
 
-            txtParametersValue.Text = getVideoSizeValue();
+            txtParametersValue.Text = getParametersValue();
         }
         
 
@@ -163,7 +163,7 @@ namespace BraneLin
                 txtVideoBitRateValue.Text       = cbVideoBitRate.Text;
                 txtVideoBitRateValue.Enabled    = false;
             }
-            txtParametersValue.Text = getVideoSizeValue();
+            txtParametersValue.Text = getParametersValue();
         }
         
         private void cbAudioSamplePreset_SelectedIndexChanged(object sender, EventArgs e)
@@ -184,7 +184,7 @@ namespace BraneLin
                 txtAudioSampleValue.Text        = cbAudioSamplePreset.Text;
                 txtAudioSampleValue.Enabled     = false;
             }
-            txtParametersValue.Text = getVideoSizeValue();
+            txtParametersValue.Text = getParametersValue();
         }
         
         private void xbAudioChannelPreset_SelectedIndexChanged(object sender, EventArgs e)
@@ -214,7 +214,7 @@ namespace BraneLin
                     break;
             }
 
-            txtParametersValue.Text = getVideoSizeValue();
+            txtParametersValue.Text = getParametersValue();
         }
 
         private void cbAudioBitRatePreset_SelectedIndexChanged(object sender, EventArgs e)
@@ -236,7 +236,7 @@ namespace BraneLin
                 txtAudioBitRateValue.Text       = cbAudioBitRatePreset.Text + "k";
                 txtAudioBitRateValue.Enabled    = false;
             }
-            txtParametersValue.Text = getVideoSizeValue();
+            txtParametersValue.Text = getParametersValue();
         }
 
         private void checkBoxImproveVideoQuality_CheckedChanged(object sender, EventArgs e)
@@ -245,7 +245,7 @@ namespace BraneLin
             // unchecked.
             groupBox5.Enabled = checkBoxImproveVideoQuality.Checked;
 
-            txtParametersValue.Text = getVideoSizeValue();
+            txtParametersValue.Text = getParametersValue();
         }
 
         /// <summary>
@@ -254,14 +254,14 @@ namespace BraneLin
         /// </summary>
         private void txtOutputExtensionValue_TextChanged(object sender, EventArgs e)
         {
-            txtParametersValue.Text = getVideoSizeValue();
+            txtParametersValue.Text = getParametersValue();
         }
         
         private void checkBoxStartTimeOption_CheckedChanged(object sender, EventArgs e)
         {
             groupBox4.Enabled = checkBoxStartTimeOption.Checked;
 
-            txtParametersValue.Text = getVideoSizeValue();
+            txtParametersValue.Text = getParametersValue();
         }
 
         private void btnOK_Click(object sender, EventArgs e)
@@ -273,7 +273,7 @@ namespace BraneLin
 
             // Rebuilding here replaces any hand edits in the parameters box, so getParameters
             // returns the command generated from the controls.
-            txtParametersValue.Text = getVideoSizeValue();
+            txtParametersValue.Text = getParametersValue();
 
             if (txtOutputExtensionValue.Text.Trim() == string.Empty)
             {
@@ -287,7 +287,7 @@ namespace BraneLin
 
         private void cbTargetDVVideo_SelectedIndexChanged(object sender, EventArgs e)
         {
-            txtParametersValue.Text = getVideoSizeValue();
+            txtParametersValue.Text = getParametersValue();
         }
 
         /// <summary>
@@ -295,7 +295,7 @@ namespace BraneLin
         /// token, options follow in a fixed order, and empty fields are left out. For example, size
         /// 320x240, rate 25 and extension "avi" give "-i %1 -s 320x240 -r 25 %1.avi".
         /// </summary>
-        string getVideoSizeValue()
+        string getParametersValue()
         {
             // Every dot is removed, so ".mp4" and "mp4" both give "%1.mp4".
             string ext = txtOutputExtensionValue.Text.Replace(".", "");
@@ -385,7 +385,7 @@ namespace BraneLin
             }
             catch (Exception) { }
 
-            txtParametersValue.Text = getVideoSizeValue();
+            txtParametersValue.Text = getParametersValue();
         }
 
         private void numericUpDownEndTime_ValueChanged(object sender, EventArgs e)
@@ -400,7 +400,7 @@ namespace BraneLin
             }
             catch (Exception) { }
 
-            txtParametersValue.Text = getVideoSizeValue();
+            txtParametersValue.Text = getParametersValue();
         }        
     }
 }
