@@ -83,10 +83,9 @@ namespace BraneLin
             // element can load it; ampersands are written as &amp; because they sit inside HTML
             // attributes.
             var ytCommand = string.Format(@"<object width=""480"" height=""385""><param name=""movie"" value=""http://www.youtube.com/v/{0}?fs=1&amp;hl=en_US&amp;color1=0x3a3a3a&amp;color2=0x999999""></param><param name=""allowFullScreen""value=""true""></param><param name=""allowscriptaccess"" value=""always""></param><embed src=""http://www.youtube.com/v/{0}?fs=1&amp;hl=en_US&amp;color1=0x3a3a3a&amp;color2=0x999999""type=""application/x-shockwave-flash"" allowscriptaccess=""always"" allowfullscreen=""true"" width=""480"" height=""385""></embed></object>""",videoIDOrFilePath, videoIDOrFilePath);
-            string context = string.Format(htmlContext,ytCommand);
             // The page is loaded from this string rather than from a URL, so the embed is the
             // whole document.
-            webBrowser1.DocumentText = context;
+            webBrowser1.DocumentText = string.Format(htmlContext,ytCommand);
         }
         public string FileName
         {
@@ -114,8 +113,7 @@ namespace BraneLin
         /// </summary>
         private string RenderContents()
         {
-            var curpath = Application.StartupPath + @"\Flash\";
-            PlayerPath = curpath;
+            PlayerPath = Application.StartupPath + @"\Flash\";
             string t = @"<script language='javascript'>var src = '{3}player';
 if(!DetectFlashVer(9, 0, 0) && DetectFlashVer(8, 0, 0)) src = 'player8';
 AC_FL_RunContent('codebase', 'http://download.macromedia.com/pub/shockwave/cabs/flash/swflash.cab#version=9,0,0,0', 'width', {1}, 'height', {2}, 'src', src, 'pluginspage', 'http://www.macromedia.com/go/getflashplayer',	'id', 'flvPlayer', 'allowFullScreen', 'true', 'movie', src, 'FlashVars','movie={0}&fgcolor=0x0b7ba4&bgcolor=0x333333&autoload={5}&autorewind=on&volume={4}');
