@@ -114,7 +114,7 @@ namespace BraneLin
         private string RenderContents()
         {
             PlayerPath = Application.StartupPath + @"\Flash\";
-            string t = @"<script language='javascript'>var src = '{3}player';
+            string playerTemplate = @"<script language='javascript'>var src = '{3}player';
 if(!DetectFlashVer(9, 0, 0) && DetectFlashVer(8, 0, 0)) src = 'player8';
 AC_FL_RunContent('codebase', 'http://download.macromedia.com/pub/shockwave/cabs/flash/swflash.cab#version=9,0,0,0', 'width', {1}, 'height', {2}, 'src', src, 'pluginspage', 'http://www.macromedia.com/go/getflashplayer',	'id', 'flvPlayer', 'allowFullScreen', 'true', 'movie', src, 'FlashVars','movie={0}&fgcolor=0x0b7ba4&bgcolor=0x333333&autoload={5}&autorewind=on&volume={4}');
 </script>
@@ -128,8 +128,8 @@ type='application/x-shockwave-flash' width='{1}'></embed>
 ";
             // FileName is URL-encoded because it sits in a query string, here and in the markup
             // below, and AutoLoad becomes the flashvar value "on" or "off".
-            string context = string.Format(t, HttpUtility.UrlEncode(FileName), "480", "385", PlayerPath, Volume,AutoLoad?"on":"off");
-            string t1 = @"<script src='{3}AC_RunActiveContent.js' language='javascript'></script>
+            string context = string.Format(playerTemplate, HttpUtility.UrlEncode(FileName), "480", "385", PlayerPath, Volume,AutoLoad?"on":"off");
+            string activeContentTemplate = @"<script src='{3}AC_RunActiveContent.js' language='javascript'></script>
 <!-- saved from url=(0013)about:internet -->
 <script language='javascript'> 
  AC_FL_RunContent('codebase', 'http://download.macromedia.com/pub/shockwave/cabs/flash/swflash.cab#version=9,0,0,0', 'width', '{1}', 'height', '{2}', 'src', ((!DetectFlashVer(9, 0, 0) && DetectFlashVer(8, 0, 0)) ? 'player' : 'player'), 'pluginspage', 'http://www.macromedia.com/go/getflashplayer', 'id', 'flvPlayer', 'allowFullScreen', 'true', 'allowScriptAccess', 'always', 'movie', ((!DetectFlashVer(9, 0, 0) && DetectFlashVer(8, 0, 0)) ? 'player' : 'player'), 'FlashVars', 'movie={0}&btncolor=0x333333&accentcolor=0x31b8e9&txtcolor=0xdddddd&volume={4}&autoload=on&autoplay=off&vTitle=Super Mario Brothers Lego Edition&showTitle=yes');
@@ -137,7 +137,7 @@ type='application/x-shockwave-flash' width='{1}'></embed>
 <noscript>
  <object width='{1}' height='{2}' id='flvPlayer'>
   <param name='allowFullScreen' value='true'><param name=""allowScriptAccess"" value=""always""> <param name='movie' value='{3}player.swf?movie={0}&btncolor=0x333333&accentcolor=0x31b8e9&txtcolor=0xdddddd&volume={4}&autoload={5}&autoplay=off&vTitle=Super Mario Brothers Lego Edition&showTitle=yes'><embed src='{3}player.swf?movie={0}&btncolor=0x333333&accentcolor=0x31b8e9&txtcolor=0xdddddd&volume={4}&autoload=on&autoplay=off&vTitle=Super Mario Brothers Lego Edition&showTitle=yes' width='{1}' height='{2}' allowFullScreen='true' type='application/x-shockwave-flash' allowScriptAccess='always'> </object></noscript>";
-            context = string.Format(t1, HttpUtility.UrlEncode(FileName), "480", "385", PlayerPath, Volume, AutoLoad ? "on" : "off");
+            context = string.Format(activeContentTemplate, HttpUtility.UrlEncode(FileName), "480", "385", PlayerPath, Volume, AutoLoad ? "on" : "off");
             return context;
         }
 
