@@ -52,11 +52,9 @@ namespace BraneLin
             else
                 txtVideoSizeValue.Enabled = false;
 
-            string sizePreset = cbSizePreset.Text;
-
             // "qvga (320x240)" splits into "qvga " and "320x240)", which yields "320x240". The
             // not-set item clears the value box; the user-defined item leaves it as it was.
-            string[] data = sizePreset.Split('(');
+            string[] data = cbSizePreset.Text.Split('(');
 
             if (data.Length == 2)
                 txtVideoSizeValue.Text = data[1].Replace(")", "").Trim();
