@@ -43,7 +43,7 @@ namespace BraneLin
             mySetting.ProxySertverUserName = txtProxyUserName.Text;
             mySetting.ProxySertverPassword = txtProxyPassword.Text;
 
-            // The same file as frmMain's SaveSettings and LoadSettingsPart1.
+            // The same file as frmMain's SaveSettings and ReadSettingsFile.
             string myPath = Application.UserAppDataPath + "\\..\\" + Properties.Settings.Default.TheSettings;
             XmlSerializer mySerializer = new XmlSerializer(typeof(AppSettings));
             using (TextWriter myWriter = new StreamWriter(myPath))
