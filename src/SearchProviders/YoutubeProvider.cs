@@ -403,15 +403,15 @@ namespace SearchProviders
             {
               // At 950 it asks for 49, so the total reaches 999 and the check below stops the
               // loop.
-              if (downloaded == (int)950)
+              if (downloaded == 950)
               {
                 rq = System.Net.WebRequest.Create("http://gdata.youtube.com/feeds/api/videos?vq=" + HttpUtility.UrlEncode(keyWords) + "&start-index=" + (downloaded + startSearc) + "&max-results=49") as HttpWebRequest;
-                downloaded = downloaded + (int)49;
+                downloaded = downloaded + 49;
               }
               else
               {
-                rq = System.Net.WebRequest.Create("http://gdata.youtube.com/feeds/api/videos?vq=" + HttpUtility.UrlEncode(keyWords) + "&start-index=" + (downloaded + (int)1) + "&max-results=50") as HttpWebRequest;
-                downloaded = downloaded + (int)50;
+                rq = System.Net.WebRequest.Create("http://gdata.youtube.com/feeds/api/videos?vq=" + HttpUtility.UrlEncode(keyWords) + "&start-index=" + (downloaded + 1) + "&max-results=50") as HttpWebRequest;
+                downloaded = downloaded + 50;
               }
               toDownload = m - downloaded;
             }
@@ -442,7 +442,7 @@ namespace SearchProviders
               fields.videoID = getVideoID(fields.youtubeURI);
               youtubeEntries.Add(fields);
             }
-            if ((toDownload <= 0) || (downloaded == (int)999))
+            if ((toDownload <= 0) || (downloaded == 999))
             {
               break;
             }
@@ -549,7 +549,7 @@ namespace SearchProviders
             HttpWebResponse response = (HttpWebResponse)request.GetResponse();
             // Integer division keeps one truncated decimal: 15,000,000 bytes gives 150,000,000 /
             // 1,048,576 = 143, then 14.3 MB.
-            float fileSizeInMegaBytes = ((long)response.ContentLength * 10 / 1048576);
+            float fileSizeInMegaBytes = (response.ContentLength * 10 / 1048576);
             fileSizeInMegaBytes = fileSizeInMegaBytes / 10;
             videoFormats[i, 2] = fileSizeInMegaBytes.ToString() + " MB";
             response.Close();
