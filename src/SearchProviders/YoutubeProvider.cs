@@ -370,8 +370,7 @@ namespace SearchProviders
     {
       lock (searchLock)
       {
-        int m = max;
-        toDownload = m;
+        toDownload = max;
         downloaded = 0;
         HttpWebRequest rq;
         HttpWebResponse re;
@@ -413,7 +412,7 @@ namespace SearchProviders
                 rq = System.Net.WebRequest.Create("http://gdata.youtube.com/feeds/api/videos?vq=" + HttpUtility.UrlEncode(keyWords) + "&start-index=" + (downloaded + 1) + "&max-results=50") as HttpWebRequest;
                 downloaded = downloaded + 50;
               }
-              toDownload = m - downloaded;
+              toDownload = max - downloaded;
             }
 
             rq.Method = "GET";
