@@ -111,12 +111,12 @@ namespace SearchProviders
         _downloadCompletedForCurrentFile = false;
         foreach (YoutubeFields fields in entries)
         {
-          BackgroundWorker p = new BackgroundWorker();
-          p.WorkerSupportsCancellation = true;
-          p.RunWorkerCompleted += new RunWorkerCompletedEventHandler(backgroundDownload_RunWorkerCompleted);
-          p.DoWork += new DoWorkEventHandler(backgroundDownload_DoWork);
+          BackgroundWorker worker = new BackgroundWorker();
+          worker.WorkerSupportsCancellation = true;
+          worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(backgroundDownload_RunWorkerCompleted);
+          worker.DoWork += new DoWorkEventHandler(backgroundDownload_DoWork);
           Interlocked.Increment(ref totalDownloadInProgress);
-          p.RunWorkerAsync(fields);
+          worker.RunWorkerAsync(fields);
           // This throttle runs on the calling thread. DoEvents keeps the UI responsive while the
           // in-progress count is at the limit. maxSimultaneousDownload must be at least 1.
           while (!(totalDownloadInProgress < maxSimultaneousDownload))
@@ -149,7 +149,7 @@ namespace SearchProviders
     #region Private Support Methods
     void backgroundDownload_DoWork(object sender, DoWorkEventArgs e)
     {
-      YoutubeFields p = (YoutubeFields)e.Argument;
+      YoutubeFields fields = (YoutubeFields)e.Argument;
       HttpWebRequest request;
       HttpWebResponse response;
       Stream SourceStream;
@@ -159,11 +159,11 @@ namespace SearchProviders
       // A worker started after processing was stopped does nothing.
       if (isProcessing == false) return;
       // This holds the thumbnail link, not the video link.
-      _currentlyDownloadingURI = p.thumbnailURI;
+      _currentlyDownloadingURI = fields.thumbnailURI;
       // Each worker parses its page into its own table, so parallel workers and earlier videos
       // leave no URLs in it. The table is published when the file is complete.
       YoutubeProvider page = new YoutubeProvider();
-      content = page.getContent(p.youtubeURI);
+      content = page.getContent(fields.youtubeURI);
       // This must follow getContent, because it parses that method's result and fills the
       // worker's videoFormats table.
       page.getVideoFormat(ref content);
@@ -262,7 +262,7 @@ namespace SearchProviders
         }
       }
 
-      string outputFileComment = p.comments;
+      string outputFileComment = fields.comments;
 
       request = (HttpWebRequest)WebRequest.Create(fmt_url_uri);
       request.Method = "GET";
