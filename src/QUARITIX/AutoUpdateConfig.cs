@@ -172,11 +172,10 @@ namespace QUARITIX
         /// </summary>
         public bool LoadLocalConfig(string ConfigFile)
         {
-            string filepath = ConfigFile;
             try
             {
                 XmlDocument appCurrentVersionDoc = new XmlDocument();
-                appCurrentVersionDoc.Load(filepath);
+                appCurrentVersionDoc.Load(ConfigFile);
 
                 //Get current version.
                 XmlNode currentVersion = appCurrentVersionDoc.SelectSingleNode("//AppCurrentVersion");
