@@ -111,12 +111,12 @@ namespace SearchProviders
         _downloadCompletedForCurrentFile = false;
         foreach (YoutubeFields fields in entries)
         {
-          BackgroundWorker p = new BackgroundWorker();
-          p.WorkerSupportsCancellation = true;
-          p.RunWorkerCompleted += new RunWorkerCompletedEventHandler(backgroundDownload_RunWorkerCompleted);
-          p.DoWork += new DoWorkEventHandler(backgroundDownload_DoWork);
+          BackgroundWorker worker = new BackgroundWorker();
+          worker.WorkerSupportsCancellation = true;
+          worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(backgroundDownload_RunWorkerCompleted);
+          worker.DoWork += new DoWorkEventHandler(backgroundDownload_DoWork);
           Interlocked.Increment(ref totalDownloadInProgress);
-          p.RunWorkerAsync(fields);
+          worker.RunWorkerAsync(fields);
           // This throttle runs on the calling thread. DoEvents keeps the UI responsive while the
           // in-progress count is at the limit. maxSimultaneousDownload must be at least 1.
           while (!(totalDownloadInProgress < maxSimultaneousDownload))
@@ -149,7 +149,7 @@ namespace SearchProviders
     #region Private Support Methods
     void backgroundDownload_DoWork(object sender, DoWorkEventArgs e)
     {
-      YoutubeFields p = (YoutubeFields)e.Argument;
+      YoutubeFields fields = (YoutubeFields)e.Argument;
       HttpWebRequest request;
       HttpWebResponse response;
       Stream SourceStream;
@@ -159,11 +159,11 @@ namespace SearchProviders
       // A worker started after processing was stopped does nothing.
       if (isProcessing == false) return;
       // This holds the thumbnail link, not the video link.
-      _currentlyDownloadingURI = p.thumbnailURI;
+      _currentlyDownloadingURI = fields.thumbnailURI;
       // Each worker parses its page into its own table, so parallel workers and earlier videos
       // leave no URLs in it. The table is published when the file is complete.
       YoutubeProvider page = new YoutubeProvider();
-      content = page.getContent(p.youtubeURI);
+      content = page.getContent(fields.youtubeURI);
       // This must follow getContent, because it parses that method's result and fills the
       // worker's videoFormats table.
       page.getVideoFormat(ref content);
@@ -262,7 +262,7 @@ namespace SearchProviders
         }
       }
 
-      string outputFileComment = p.comments;
+      string outputFileComment = fields.comments;
 
       request = (HttpWebRequest)WebRequest.Create(fmt_url_uri);
       request.Method = "GET";
@@ -370,8 +370,7 @@ namespace SearchProviders
     {
       lock (searchLock)
       {
-        int m = max;
-        toDownload = m;
+        toDownload = max;
         downloaded = 0;
         HttpWebRequest rq;
         HttpWebResponse re;
@@ -403,17 +402,17 @@ namespace SearchProviders
             {
               // At 950 it asks for 49, so the total reaches 999 and the check below stops the
               // loop.
-              if (downloaded == (int)950)
+              if (downloaded == 950)
               {
                 rq = System.Net.WebRequest.Create("http://gdata.youtube.com/feeds/api/videos?vq=" + HttpUtility.UrlEncode(keyWords) + "&start-index=" + (downloaded + startSearc) + "&max-results=49") as HttpWebRequest;
-                downloaded = downloaded + (int)49;
+                downloaded = downloaded + 49;
               }
               else
               {
-                rq = System.Net.WebRequest.Create("http://gdata.youtube.com/feeds/api/videos?vq=" + HttpUtility.UrlEncode(keyWords) + "&start-index=" + (downloaded + (int)1) + "&max-results=50") as HttpWebRequest;
-                downloaded = downloaded + (int)50;
+                rq = System.Net.WebRequest.Create("http://gdata.youtube.com/feeds/api/videos?vq=" + HttpUtility.UrlEncode(keyWords) + "&start-index=" + (downloaded + 1) + "&max-results=50") as HttpWebRequest;
+                downloaded = downloaded + 50;
               }
-              toDownload = m - downloaded;
+              toDownload = max - downloaded;
             }
 
             rq.Method = "GET";
@@ -442,7 +441,7 @@ namespace SearchProviders
               fields.videoID = getVideoID(fields.youtubeURI);
               youtubeEntries.Add(fields);
             }
-            if ((toDownload <= 0) || (downloaded == (int)999))
+            if ((toDownload <= 0) || (downloaded == 999))
             {
               break;
             }
@@ -549,7 +548,7 @@ namespace SearchProviders
             HttpWebResponse response = (HttpWebResponse)request.GetResponse();
             // Integer division keeps one truncated decimal: 15,000,000 bytes gives 150,000,000 /
             // 1,048,576 = 143, then 14.3 MB.
-            float fileSizeInMegaBytes = ((long)response.ContentLength * 10 / 1048576);
+            float fileSizeInMegaBytes = (response.ContentLength * 10 / 1048576);
             fileSizeInMegaBytes = fileSizeInMegaBytes / 10;
             videoFormats[i, 2] = fileSizeInMegaBytes.ToString() + " MB";
             response.Close();
