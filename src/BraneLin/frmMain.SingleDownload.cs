@@ -527,18 +527,12 @@ namespace BraneLin
                 // keeps it for the next start offset.
                 if (cancelSingleFileDownloadJob && File.Exists(saveSingleFileTo))
                     File.Delete(saveSingleFileTo);
-                if (!badURL)
-                {
-                    if (!goPause && !cancelSingleFileDownloadJob)
-                    {
-                        downloadCompleteddelegate downloadCompcallBack = new downloadCompleteddelegate(downloadCompleted);
-                        this.Invoke(downloadCompcallBack, new object[] { true });
-                    }
-                }
-                else if (!goPause && !cancelSingleFileDownloadJob)
+                // A paused or cancelled job reports nothing; any other end reports success unless
+                // badURL is set.
+                if (!goPause && !cancelSingleFileDownloadJob)
                 {
                     downloadCompleteddelegate downloadCompcallBack = new downloadCompleteddelegate(downloadCompleted);
-                    this.Invoke(downloadCompcallBack, new object[] { false });
+                    this.Invoke(downloadCompcallBack, new object[] { !badURL });
                 }
                 // The monitoring loop in updateSingleDownloadStatus ends once this flag is false.
                 isProcessing = false;
